@@ -288,8 +288,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The result is true exactly when ajyv returns nonzero for str1 against the value ajyb derives
-    /// from str2. Callers rely on this mapping, not on the name.
+    /// The result is true exactly when ajyv returns zero for str1 against the value ajyb derives
+    /// from str2, that is, when the two strings are equal.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool StringsEqual(ATL.cj* str1, ATL.cj* str2)
@@ -303,7 +303,7 @@ internal unsafe partial class Module1
         {
             a = 1;
         }
-        return a != 0;
+        return a == 0;
     }
 
     internal static void RegisterAtexitAdpd()
