@@ -50,8 +50,10 @@ internal unsafe partial class Module1
         if (destinationSize < count) {
             return 34;
         }
-        // MemoryCopy copies as if through a temporary buffer, so overlapping ranges come out right.
-        Buffer.MemoryCopy(source, destination, destinationSize, count);
+        // Through a temporary copy, so that overlapping ranges come out right.
+        byte[] bytes = new byte[count];
+        Marshal.Copy((IntPtr)source, bytes, 0, bytes.Length);
+        Marshal.Copy(bytes, 0, (IntPtr)destination, bytes.Length);
         return 0;
     }
 
