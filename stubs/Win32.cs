@@ -76,7 +76,7 @@ internal sealed class HostWindow {
 
 // A GDI object: the LOG structure that made it; a DC keeps its selected font and background colour.
 internal sealed class GdiRecord {
-    internal byte[] Log = new byte[0];
+    internal byte[] Log;
     internal long Font;
     internal uint BkColor;
 }
@@ -246,9 +246,11 @@ internal unsafe partial class Module1
 
     private static void* NewGdiObject(void* log, int size) {
         long handle = NewHandle();
-        byte[] bytes = new byte[size];
-        Marshal.Copy((IntPtr)log, bytes, 0, size);
-        gdiObjects[handle] = new GdiRecord { Log = bytes };
+        GdiRecord record = new GdiRecord { Log = new byte[size] };
+        if (size > 0) {
+            Marshal.Copy((IntPtr)log, record.Log, 0, size);
+        }
+        gdiObjects[handle] = record;
         return (void*)handle;
     }
 
