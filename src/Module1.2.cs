@@ -1117,7 +1117,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int ChooseProfilePageBaseOnNext(ChooseProfilePageBase* a)
     {
-        int b = agka((WizardPage*)a);
+        int b = agkb((WizardPage*)a);
         aeyw(a);
         return b;
     }

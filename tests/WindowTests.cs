@@ -270,10 +270,10 @@ public unsafe class WindowTests
         Assert.Equal(0, page.Base.Base.Base.m_bFirstSetActive);
         Assert.Equal(1, ChooseEditProfilePageOnSetActive((ChooseEditProfilePage*)&page));
         Assert.Equal(1, ChooseRemoveProfilePageOnSetActive((ChooseRemoveProfilePage*)&page));
-        // The choose pages' OnNext returns what their base step (agka) gives.
-        Assert.Equal(1, ChooseProfilePageOnNext(&page));
-        Assert.Equal(1, ChooseEditProfilePageOnNext((ChooseEditProfilePage*)&page));
-        Assert.Equal(1, ChooseRemoveProfilePageOnNext((ChooseRemoveProfilePage*)&page));
+        // The choose pages' OnNext returns the base OnWizardNext result: 0, the next page.
+        Assert.Equal(0, ChooseProfilePageOnNext(&page));
+        Assert.Equal(0, ChooseEditProfilePageOnNext((ChooseEditProfilePage*)&page));
+        Assert.Equal(0, ChooseRemoveProfilePageOnNext((ChooseRemoveProfilePage*)&page));
         ChooseProfilePageDoDataExchange(&page, null);
         Assert.Equal(0, CommitNewProfilePageOnNext((CommitNewProfilePage*)&page));
         Assert.Equal(1, CommitNewProfilePageOnSetActive((CommitNewProfilePage*)&page));
