@@ -28,10 +28,10 @@ internal static unsafe class Example
             Console.WriteLine($"Status graph after click {click}: {graph.m_type}");
         }
 
-        awp channelSlot;
+        gcroot<IpcChannel> channelSlot;
         Module1.SetPtrHandleIpcChannel(Module1.AllocPtrHandle(&channelSlot), new IpcChannel());
         Console.WriteLine($"Channel slot holds: {GCHandle.FromIntPtr((IntPtr)channelSlot.m_handle).Target.GetType().Name}");
-        fz serverSlot;
+        gcroot<WLRemoting.IServerAppObject> serverSlot;
         Module1.SetServerAppHandleTarget(Module1.AllocServerAppHandle(&serverSlot), new WLRemoting.ServerAppObject());
         Console.WriteLine($"Server slot holds: {Module1.GetServerAppFromHandle(&serverSlot).GetType().Name}");
         Module1.FreePtrHandle(&channelSlot);

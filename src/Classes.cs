@@ -1,14 +1,11 @@
 using System.Runtime.InteropServices;
 
-// Remoting handle slots: a GCHandle packed into eight bytes.
-internal struct awp { internal long m_handle; }
-internal struct fz { internal long m_handle; }
-internal struct awq { internal long m_handle; }
-internal struct awr { internal long m_handle; }
+// Remoting handle slots, C++/CLI's gcroot: a GCHandle to a T packed into eight bytes.
+internal struct gcroot<T> { internal long m_handle; }
 
 internal class RemoteEventHandler : System.MarshalByRefObject { }
 
-internal struct Session { internal awq m_adapter; }
+internal struct Session { internal gcroot<WLRemoting.IAdapterObject> m_adapter; }
 
 internal unsafe struct WlPropSheet {
     internal CPropertySheet Base;
@@ -108,12 +105,12 @@ internal struct CDiagsPage { internal CPropertyPage Base; }
 internal struct CInfoPage { internal CPropertyPage Base; }
 
 internal struct DPTDisplayListCtrl {
-    internal struct ColumnSpec { internal ATL.cj m_title; }
+    internal struct ColumnSpec { internal ATL.CStringT m_title; }
 
     internal CListCtrl Base;
 }
 
-internal struct ColSpecAdv { internal ATL.cj m_title; }
+internal struct ColSpecAdv { internal ATL.CStringT m_title; }
 internal struct CNetDisplayList { internal CListCtrl Base; }
 internal struct CQuickList { internal CListCtrl Base; }
 internal struct FFListCtrl { internal CListCtrl Base; }

@@ -21,7 +21,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ActDlgMessageMap(ActDlg* a)
     {
-        return ader();
+        return ActDlgGetThisMessageMap();
     }
 
     internal static CRuntimeClass* ActDlgRuntimeClass()
@@ -35,7 +35,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ContDlgMessageMap(ContDlg* a)
     {
-        return adfd();
+        return ContDlgGetThisMessageMap();
     }
 
     internal static CRuntimeClass* ContDlgRuntimeClass()
@@ -49,7 +49,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* IntrinsicActDlgMessageMap(IntrinsicActDlg* a)
     {
-        return adfm();
+        return IntrinsicActDlgGetThisMessageMap();
     }
 
     internal static CRuntimeClass* IntrinsicActDlgRuntimeClass()
@@ -59,42 +59,42 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* VpnActDlgMessageMap(VpnActDlg* a)
     {
-        return adfw();
+        return VpnActDlgGetThisMessageMap();
     }
 
     internal static void VpnActDlgRefreshA(VpnActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void VpnActDlgRefreshB(VpnActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void VpnActDlgRefreshC(VpnActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void VpnActDlgRefreshD(VpnActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void VpnActDlgRefreshE(VpnActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void VpnActDlgRefreshF(VpnActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void VpnActDlgRefreshG(VpnActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static CRuntimeClass* VpnActDlgRuntimeClass()
@@ -104,22 +104,22 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* HotspotActDlgMessageMap(HotspotActDlg* a)
     {
-        return adgs();
+        return HotspotActDlgGetThisMessageMap();
     }
 
     internal static void HotspotActDlgRefreshA(HotspotActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void HotspotActDlgRefreshB(HotspotActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void HotspotActDlgRefreshC(HotspotActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static CRuntimeClass* HotspotActDlgRuntimeClass()
@@ -129,17 +129,17 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* PrinterActDlgMessageMap(PrinterActDlg* a)
     {
-        return adhj();
+        return PrinterActDlgGetThisMessageMap();
     }
 
     internal static void PrinterActDlgRefreshA(PrinterActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void PrinterActDlgRefreshB(PrinterActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static CRuntimeClass* PrinterActDlgRuntimeClass()
@@ -149,22 +149,22 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ScriptActDlgMessageMap(ScriptActDlg* a)
     {
-        return adhy();
+        return ScriptActDlgGetThisMessageMap();
     }
 
     internal static void ScriptActDlgEnable(ScriptActDlg* a)
     {
-        adie(a, 1);
+        ScriptActDlgEnableControls(a, 1);
     }
 
     internal static void ScriptActDlgDisable(ScriptActDlg* a)
     {
-        adie(a, 0);
+        ScriptActDlgEnableControls(a, 0);
     }
 
     internal static void ScriptActDlgRefresh(ScriptActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static CRuntimeClass* ScriptActDlgRuntimeClass()
@@ -174,22 +174,22 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* MapDriveActDlgMessageMap(MapDriveActDlg* a)
     {
-        return adiq();
+        return MapDriveActDlgGetThisMessageMap();
     }
 
     internal static void MapDriveActDlgSetCheckedOn(MapDriveActDlg* a)
     {
-        ajyz(ajyx((CWnd*)a, 4282), 1);
+        EnableWindow(GetDlgItem((CWnd*)a, 4282), 1);
     }
 
     internal static void MapDriveActDlgRefreshA(MapDriveActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void MapDriveActDlgRefreshB(MapDriveActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static CRuntimeClass* MapDriveActDlgRuntimeClass()
@@ -199,7 +199,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CreateMappingsDlgMessageMap(CreateMappingsDlg* a)
     {
-        return adjl();
+        return CreateMappingsDlgGetThisMessageMap();
     }
 
     internal static CRuntimeClass* CreateMappingsDlgRuntimeClass()
@@ -209,32 +209,32 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ShareActDlgMessageMap(ShareActDlg* a)
     {
-        return adkg();
+        return ShareActDlgGetThisMessageMap();
     }
 
     internal static void ShareActDlgSetCheckedOn(ShareActDlg* a)
     {
-        ajyz(ajyx((CWnd*)a, 4394), 1);
+        EnableWindow(GetDlgItem((CWnd*)a, 4394), 1);
     }
 
     internal static void ShareActDlgRefreshA(ShareActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void ShareActDlgRefreshB(ShareActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void ShareActDlgRefreshC(ShareActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static void ShareActDlgRefreshD(ShareActDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     internal static CRuntimeClass* ShareActDlgRuntimeClass()
@@ -244,12 +244,12 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CreateSharesDlgMessageMap(CreateSharesDlg* a)
     {
-        return adld();
+        return CreateSharesDlgGetThisMessageMap();
     }
 
     internal static void CreateSharesDlgInvalidate(CreateSharesDlg* a)
     {
-        akbs((CWnd*)a);
+        PreSubclassWindow((CWnd*)a);
     }
 
     internal static void CreateSharesDlgRefresh(CreateSharesDlg* a)
@@ -264,38 +264,38 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ContainerMainDlgMessageMap(ContainerMainDlg* a)
     {
-        return adlw();
+        return ContainerMainDlgGetThisMessageMap();
     }
 
     internal static void ContainerMainDlgSetCheckedOn(ContainerMainDlg* a)
     {
-        ajyz(ajyx((CWnd*)a, 4274), 1);
+        EnableWindow(GetDlgItem((CWnd*)a, 4274), 1);
     }
 
     internal static void ContainerMainDlgSetEnabledOn(ContainerMainDlg* a)
     {
-        adms(a, 1);
+        ContainerMainDlgEnableControls(a, 1);
     }
 
     internal static void ContainerMainDlgSetEnabledOff(ContainerMainDlg* a)
     {
-        adms(a, 0);
+        ContainerMainDlgEnableControls(a, 0);
     }
 
     internal static void ContainerMainDlgRefresh(ContainerMainDlg* a)
     {
-        addz((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)a, 1);
     }
 
     /// <summary>
-    /// The result is true exactly when ajyv returns zero for str1 against the value ajyb derives
+    /// The result is true exactly when Compare returns zero for str1 against the value GetString derives
     /// from str2, that is, when the two strings are equal.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool StringsEqual(ATL.cj* str1, ATL.cj* str2)
+    internal static bool StringsEqual(ATL.CStringT* str1, ATL.CStringT* str2)
     {
         int a;
-        if (ajyv(str1, ajyb((ATL.et*)str2)) == 0)
+        if (Compare(str1, GetString((ATL.CSimpleStringT*)str2)) == 0)
         {
             a = 0;
         }
@@ -314,7 +314,7 @@ internal unsafe partial class Module1
 
     internal static void CheckListBoxReset(CCheckListBox* a)
     {
-        akhw((CListBox*)a);
+        ResetContent((CListBox*)a);
     }
 
     internal static CRuntimeClass* CCheckListBoxRuntimeClass()
@@ -324,15 +324,15 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CMOptionsMessageMap(CMOptions* a)
     {
-        return adps();
+        return CMOptionsGetThisMessageMap();
     }
 
     /// <summary>
-    /// xpi runs before adpu. The result is always 1, whatever they do.
+    /// BaseDlgOnInitDialog runs before adpu. The result is always 1, whatever they do.
     /// </summary>
     internal static int CMOptionsInitialize(CMOptions* a)
     {
-        xpi((CBaseDlg*)a);
+        BaseDlgOnInitDialog((CBaseDlg*)a);
         adpu(a);
         return 1;
     }
@@ -349,7 +349,7 @@ internal unsafe partial class Module1
 
     internal static void WindowPopupMenuInit(CWnd* a, CMenu* pPopupMenu, uint nIndex, int bSysMenu)
     {
-        ajzb(a);
+        Default(a);
     }
 
     /// <summary>
@@ -358,7 +358,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int InsertListItemData(CListCtrl* a, int nItem, ulong dwData)
     {
-        return akin(a, nItem, 0, 4u, 0L, 0, 0u, 0u, (long)dwData);
+        return SetItem(a, nItem, 0, 4u, 0L, 0, 0u, 0u, (long)dwData);
     }
 
     /// <summary>
@@ -413,34 +413,34 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ConnMgmtPageMessageMap(ConnMgmtPage* a)
     {
-        return adva();
+        return ConnMgmtPageGetThisMessageMap();
     }
 
     internal static int ConnMgmtPageQueryState(ConnMgmtPage* a)
     {
-        return akeh((CPropertyPage*)a);
+        return OnSetActive((CPropertyPage*)a);
     }
 
     /// <summary>
-    /// advr runs only on enable, after advn(a, 1). Disabling only calls advn(a, 0).
+    /// advr runs only on enable, after ConnMgmtPageEnableControls(a, 1). Disabling only calls ConnMgmtPageEnableControls(a, 0).
     /// </summary>
     internal static void ConnMgmtPageSetEnabled(ConnMgmtPage* a, int bEnable)
     {
         if (bEnable != 0)
         {
-            advn(a, 1);
+            ConnMgmtPageEnableControls(a, 1);
             advr(a);
         }
         else
         {
-            advn(a, 0);
+            ConnMgmtPageEnableControls(a, 0);
         }
     }
 
     internal static ConnRuleInfo* ConnMgmtPageGetSelectedRule(ConnMgmtPage* a)
     {
-        int b = advo(a);
-        return advq(a, b);
+        int b = ConnMgmtPageGetSelectedIndex(a);
+        return ConnMgmtPageGetRule(a, b);
     }
 
     internal static void ConnMgmtPageRefreshA(ConnMgmtPage* a)
@@ -503,18 +503,18 @@ internal unsafe partial class Module1
 
     internal static void ConnMgmtPageApplyChanges(ConnMgmtPage* a)
     {
-        zdx((WlPropPage*)a);
+        WlPropPageOnOK((WlPropPage*)a);
         adwv(a);
     }
 
     internal static void ConnMgmtPageUpdateA(ConnMgmtPage* a)
     {
-        advs(a);
+        ConnMgmtPageUpdate(a);
     }
 
     internal static void ConnMgmtPageUpdateB(ConnMgmtPage* a)
     {
-        advs(a);
+        ConnMgmtPageUpdate(a);
     }
 
     internal static void ConnMgmtPageClear(ConnMgmtPage* a)
@@ -563,7 +563,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CGenericListDlgMessageMap(CGenericListDlg* a)
     {
-        return adzy();
+        return CGenericListDlgGetThisMessageMap();
     }
 
     internal static CRuntimeClass* CGenericListDlgRuntimeClass()
@@ -573,26 +573,26 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CSimpleEditDlgMessageMap(CSimpleEditDlg* a)
     {
-        return aeap();
+        return CSimpleEditDlgGetThisMessageMap();
     }
 
     /// <summary>
-    /// Always returns 1 after aeaq.
+    /// Always returns 1 after SimpleEditDlgOnInitDialog.
     /// </summary>
     internal static int CSSIDEditDlgInitialize(CSSIDEditDlg* a)
     {
-        aeaq((CSimpleEditDlg*)a);
+        SimpleEditDlgOnInitDialog((CSimpleEditDlg*)a);
         return 1;
     }
 
     internal static void CSSIDEditDlgDismiss(CSSIDEditDlg* a)
     {
-        ajzj((CDialog*)a);
+        OnCancel((CDialog*)a);
     }
 
     internal static AFX_MSGMAP* CScriptListDlgMessageMap(CScriptListDlg* a)
     {
-        return aeay();
+        return CScriptListDlgGetThisMessageMap();
     }
 
     internal static void CScriptListDlgReset(CScriptListDlg* a)
@@ -601,7 +601,7 @@ internal unsafe partial class Module1
 
     internal static void CScriptListDlgDismiss(CScriptListDlg* a)
     {
-        ajzj((CDialog*)a);
+        OnCancel((CDialog*)a);
     }
 
     internal static void RegisterAtexitAecq()
@@ -616,17 +616,17 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* NewRuleDlgMessageMap(NewRuleDlg* a)
     {
-        return aedl();
+        return NewRuleDlgGetThisMessageMap();
     }
 
     internal static void NewRuleDlgEnableOn(NewRuleDlg* a)
     {
-        aeeg(a, 1);
+        NewRuleDlgEnableControls(a, 1);
     }
 
     internal static void NewRuleDlgEnableOff(NewRuleDlg* a)
     {
-        aeeg(a, 0);
+        NewRuleDlgEnableControls(a, 0);
     }
 
     internal static void RectSetBounds(CRect* a, int x1, int y1, int x2, int y2)
@@ -644,7 +644,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int TreeItemSetData(CTreeCtrl* a, _TREEITEM* hItem, ulong dwData)
     {
-        return akiz(a, hItem, 4u, 0L, 0, 0, 0u, 0u, (long)dwData);
+        return SetItem(a, hItem, 4u, 0L, 0, 0, 0u, 0u, (long)dwData);
     }
 
     internal static void ProfTreeCtrlRefreshA(ProfTreeCtrl* a)
@@ -674,7 +674,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ProfilesDlgMessageMap(ProfilesDlg* a)
     {
-        return aeha();
+        return ProfilesDlgGetThisMessageMap();
     }
 
     internal static void ProfilesDlgOnNotifyA(ProfilesDlg* a, tagNMHDR* pNMHDR, long* pResult)
@@ -744,23 +744,23 @@ internal unsafe partial class Module1
     {
         if ((nFlags & 1u) != 0u)
         {
-            ajyz(ajyx((CWnd*)a, 4195), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)a, 4195), bEnable);
         }
         if ((nFlags & 16u) != 0u)
         {
-            ajyz(ajyx((CWnd*)a, 4197), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)a, 4197), bEnable);
         }
         if ((nFlags & 256u) != 0u)
         {
-            ajyz(ajyx((CWnd*)a, 4295), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)a, 4295), bEnable);
         }
         if ((nFlags & 65536u) != 0u)
         {
-            ajyz(ajyx((CWnd*)a, 4292), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)a, 4292), bEnable);
         }
         if ((nFlags & 4096u) != 0u)
         {
-            ajyz(ajyx((CWnd*)a, 4293), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)a, 4293), bEnable);
         }
     }
 
@@ -774,23 +774,23 @@ internal unsafe partial class Module1
         int b = 0;
         if ((nFlag & 1u) != 0u)
         {
-            b = akbr(ajyx((CWnd*)a, 4195));
+            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4195));
         }
         else if ((nFlag & 16u) != 0u)
         {
-            b = akbr(ajyx((CWnd*)a, 4197));
+            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4197));
         }
         else if ((nFlag & 256u) != 0u)
         {
-            b = akbr(ajyx((CWnd*)a, 4295));
+            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4295));
         }
         else if ((nFlag & 65536u) != 0u)
         {
-            b = akbr(ajyx((CWnd*)a, 4292));
+            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4292));
         }
         else if ((nFlag & 4096u) != 0u)
         {
-            b = akbr(ajyx((CWnd*)a, 4293));
+            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4293));
         }
         return b;
     }
@@ -827,33 +827,33 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ProfTreeCtrlMessageMap(ProfTreeCtrl* a)
     {
-        return aeiq();
+        return ProfTreeCtrlGetThisMessageMap();
     }
 
     /// <summary>
-    /// Order: ajyy with 5, then aeiv, then aejd.
+    /// Order: ShowWindow with 5, then aeiv, then aejd.
     /// </summary>
     internal static void ProfTreeCtrlSetup(ProfTreeCtrl* a)
     {
-        ajyy((CWnd*)a, 5);
+        ShowWindow((CWnd*)a, 5);
         aeiv(a);
         aejd(a);
     }
 
     internal static AFX_MSGMAP* ActTreeCtrlMessageMap(ActTreeCtrl* a)
     {
-        return aejn();
+        return ActTreeCtrlGetThisMessageMap();
     }
 
     /// <summary>
     /// Success and failure are turned into 0 and -1. b starts at -1 and ~(-1) is 0, so the result
-    /// is 0 when aeir succeeds and -1 when it returns -1. Any other value aeir returns is not
+    /// is 0 when ProfTreeCtrlOnCreate succeeds and -1 when it returns -1. Any other value ProfTreeCtrlOnCreate returns is not
     /// passed through.
     /// </summary>
     internal static int ActTreeCtrlOnCreate(ActTreeCtrl* a, tagCREATESTRUCTW* lpCreateStruct)
     {
         int b = -1;
-        if (aeir((ProfTreeCtrl*)a, lpCreateStruct) != -1)
+        if (ProfTreeCtrlOnCreate((ProfTreeCtrl*)a, lpCreateStruct) != -1)
         {
             b = ~b;
         }
@@ -862,42 +862,42 @@ internal unsafe partial class Module1
 
     internal static int ActTreeCtrlGetStatus(ActTreeCtrl* a)
     {
-        return aeis((ProfTreeCtrl*)a);
+        return ProfTreeCtrlGetStatus((ProfTreeCtrl*)a);
     }
 
     internal static void ActTreeCtrlReset(ActTreeCtrl* a)
     {
-        aeit((ProfTreeCtrl*)a);
+        ProfTreeCtrlReset((ProfTreeCtrl*)a);
     }
 
     internal static void ActTreeCtrlOnSetFocus(ActTreeCtrl* a, CWnd* pNewWnd)
     {
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void ActTreeCtrlOnKillFocus(ActTreeCtrl* a, CWnd* pOldWnd)
     {
-        akgb((CWnd*)a, pOldWnd);
+        OnKillFocus((CWnd*)a, pOldWnd);
     }
 
     internal static _TREEITEM* ActTreeCtrlInsertItem(ActTreeCtrl* a, ActDBInfo* pInfo)
     {
-        return aejx(a, pInfo);
+        return ActTreeCtrlAddItem(a, pInfo);
     }
 
     internal static AFX_MSGMAP* ContTreeCtrlMessageMap(ContTreeCtrl* a)
     {
-        return aekr();
+        return ContTreeCtrlGetThisMessageMap();
     }
 
     /// <summary>
-    /// Same mapping as in ActTreeCtrlOnCreate. The result is 0 unless aeir returns -1, in which
+    /// Same mapping as in ActTreeCtrlOnCreate. The result is 0 unless ProfTreeCtrlOnCreate returns -1, in which
     /// case it is -1.
     /// </summary>
     internal static int ContTreeCtrlOnCreate(ContTreeCtrl* a, tagCREATESTRUCTW* lpCreateStruct)
     {
         int b = -1;
-        if (aeir((ProfTreeCtrl*)a, lpCreateStruct) != -1)
+        if (ProfTreeCtrlOnCreate((ProfTreeCtrl*)a, lpCreateStruct) != -1)
         {
             b = ~b;
         }
@@ -906,22 +906,22 @@ internal unsafe partial class Module1
 
     internal static int ContTreeCtrlGetStatus(ContTreeCtrl* a)
     {
-        return aeis((ProfTreeCtrl*)a);
+        return ProfTreeCtrlGetStatus((ProfTreeCtrl*)a);
     }
 
     internal static void ContTreeCtrlReset(ContTreeCtrl* a)
     {
-        aeit((ProfTreeCtrl*)a);
+        ProfTreeCtrlReset((ProfTreeCtrl*)a);
     }
 
     internal static void ContTreeCtrlOnSetFocus(ContTreeCtrl* a, CWnd* pNewWnd)
     {
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void ContTreeCtrlOnKillFocus(ContTreeCtrl* a, CWnd* pOldWnd)
     {
-        akgb((CWnd*)a, pOldWnd);
+        OnKillFocus((CWnd*)a, pOldWnd);
     }
 
     internal static void RegisterAtexitAemz()
@@ -936,13 +936,13 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ProfileWizardBtnMessageMap(ProfileWizardBtn* a)
     {
-        return aenl();
+        return ProfileWizardBtnGetThisMessageMap();
     }
 
     internal static void ProfileWizardBtnInitialize(ProfileWizardBtn* a)
     {
-        akap((CWnd*)a, 0u, 12u, 0u);
-        akga((CWnd*)a);
+        ModifyStyle((CWnd*)a, 0u, 12u, 0u);
+        ButtonPreSubclassWindow((CWnd*)a);
     }
 
     /// <summary>
@@ -971,7 +971,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CRuleCounterDlgMessageMap(CRuleCounterDlg* a)
     {
-        return aepm();
+        return CRuleCounterDlgGetThisMessageMap();
     }
 
     internal static void RegisterAtexitAeqw()
@@ -991,17 +991,17 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CImageComboBoxMessageMap(CImageComboBox* a)
     {
-        return aerk();
+        return CImageComboBoxGetThisMessageMap();
     }
 
     internal static AFX_MSGMAP* CImageListBoxMessageMap(CImageListBox* a)
     {
-        return aerq();
+        return CImageListBoxGetThisMessageMap();
     }
 
     internal static AFX_MSGMAP* CAutoCompletionComboBoxMessageMap(CAutoCompletionComboBox* a)
     {
-        return aeru();
+        return CAutoCompletionComboBoxGetThisMessageMap();
     }
 
     internal static void RegisterAtexitAete()
@@ -1011,12 +1011,12 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ActionComboMessageMap(ActionCombo* a)
     {
-        return aetn();
+        return ActionComboGetThisMessageMap();
     }
 
     internal static void ActionComboReset(ActionCombo* a)
     {
-        aetp(a);
+        ActionComboResetContent(a);
     }
 
     /// <summary>
@@ -1028,7 +1028,7 @@ internal unsafe partial class Module1
         int b = 0;
         do
         {
-            aeub(a, (tagACTION_ATTRIBUTE)b, 0);
+            ActionComboAddAttribute(a, (tagACTION_ATTRIBUTE)b, 0);
             int num = b + 1;
             b = num;
         }
@@ -1036,11 +1036,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// akbs runs first, then aetw, then aetq.
+    /// PreSubclassWindow runs first, then aetw, then aetq.
     /// </summary>
     internal static void ActionComboInitialize(ActionCombo* a)
     {
-        akbs((CWnd*)a);
+        PreSubclassWindow((CWnd*)a);
         aetw(a);
         aetq(a);
     }
@@ -1057,7 +1057,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ActionPageMessageMap(ActionPage* a)
     {
-        return aewb();
+        return ActionPageGetThisMessageMap();
     }
 
     internal static ActDlg* ActionPageGetOwner(ActionPage* a)
@@ -1066,8 +1066,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Control 4457 is chosen when disabling and 4458 when enabling. akjg is called with the range
-    /// 4457..4458 only if the chosen control exists. The follow-up call, aewf or aewg, runs either
+    /// Control 4457 is chosen when disabling and 4458 when enabling. CheckRadioButton is called with the range
+    /// 4457..4458 only if the chosen control exists. The follow-up call, ActionPageDisableControls or ActionPageEnableControls, runs either
     /// way.
     /// </summary>
     internal static void ActionPageSetEnabled(ActionPage* a, int bEnable)
@@ -1082,17 +1082,17 @@ internal unsafe partial class Module1
             c = 4458;
         }
         int b = c;
-        if (ajyx((CWnd*)a, b) != null)
+        if (GetDlgItem((CWnd*)a, b) != null)
         {
-            akjg((CWnd*)a, 4457, 4458, b);
+            CheckRadioButton((CWnd*)a, 4457, 4458, b);
         }
         if (bEnable == 0)
         {
-            aewf(a);
+            ActionPageDisableControls(a);
         }
         else
         {
-            aewg(a);
+            ActionPageEnableControls(a);
         }
     }
 
@@ -1108,7 +1108,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ChooseProfilePageBaseMessageMap(ChooseProfilePageBase* a)
     {
-        return aeyt();
+        return ChooseProfilePageBaseGetThisMessageMap();
     }
 
     /// <summary>
@@ -1117,7 +1117,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int ChooseProfilePageBaseOnNext(ChooseProfilePageBase* a)
     {
-        int b = agkb((WizardPage*)a);
+        int b = WizardPageOnWizardNext((WizardPage*)a);
         aeyw(a);
         return b;
     }
@@ -1129,17 +1129,17 @@ internal unsafe partial class Module1
 
     internal static void ChooseProfilePageDoDataExchange(ChooseProfilePage* a, CDataExchange* pDX)
     {
-        aeyr((ChooseProfilePageBase*)a, pDX);
+        ChooseProfilePageBaseDoDataExchange((ChooseProfilePageBase*)a, pDX);
     }
 
     internal static AFX_MSGMAP* ChooseProfilePageMessageMap(ChooseProfilePage* a)
     {
-        return aezh();
+        return ChooseProfilePageGetThisMessageMap();
     }
 
     internal static int ChooseProfilePageOnSetActive(ChooseProfilePage* a)
     {
-        return aeyu((ChooseProfilePageBase*)a);
+        return ChooseProfilePageBaseOnSetActive((ChooseProfilePageBase*)a);
     }
 
     internal static int ChooseProfilePageOnNext(ChooseProfilePage* a)
@@ -1154,21 +1154,21 @@ internal unsafe partial class Module1
 
     internal static void ChooseEditProfilePageDoDataExchange(ChooseEditProfilePage* a, CDataExchange* pDX)
     {
-        aeyr((ChooseProfilePageBase*)a, pDX);
+        ChooseProfilePageBaseDoDataExchange((ChooseProfilePageBase*)a, pDX);
     }
 
     internal static AFX_MSGMAP* ChooseEditProfilePageMessageMap(ChooseEditProfilePage* a)
     {
-        return aezt();
+        return ChooseEditProfilePageGetThisMessageMap();
     }
 
     /// <summary>
-    /// Always reports 1 and ignores the aeyu result. ChooseProfilePageOnSetActive, by contrast,
+    /// Always reports 1 and ignores the ChooseProfilePageBaseOnSetActive result. ChooseProfilePageOnSetActive, by contrast,
     /// passes that result through.
     /// </summary>
     internal static int ChooseEditProfilePageOnSetActive(ChooseEditProfilePage* a)
     {
-        aeyu((ChooseProfilePageBase*)a);
+        ChooseProfilePageBaseOnSetActive((ChooseProfilePageBase*)a);
         return 1;
     }
 
@@ -1184,20 +1184,20 @@ internal unsafe partial class Module1
 
     internal static void ChooseRemoveProfilePageDoDataExchange(ChooseRemoveProfilePage* a, CDataExchange* pDX)
     {
-        aeyr((ChooseProfilePageBase*)a, pDX);
+        ChooseProfilePageBaseDoDataExchange((ChooseProfilePageBase*)a, pDX);
     }
 
     internal static AFX_MSGMAP* ChooseRemoveProfilePageMessageMap(ChooseRemoveProfilePage* a)
     {
-        return afaf();
+        return ChooseRemoveProfilePageGetThisMessageMap();
     }
 
     /// <summary>
-    /// Always reports 1 and ignores the aeyu result, as the edit page does.
+    /// Always reports 1 and ignores the ChooseProfilePageBaseOnSetActive result, as the edit page does.
     /// </summary>
     internal static int ChooseRemoveProfilePageOnSetActive(ChooseRemoveProfilePage* a)
     {
-        aeyu((ChooseProfilePageBase*)a);
+        ChooseProfilePageBaseOnSetActive((ChooseProfilePageBase*)a);
         return 1;
     }
 
@@ -1218,15 +1218,15 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CMProfWizardSheetMessageMap(CMProfWizardSheet* a)
     {
-        return afce();
+        return CMProfWizardSheetGetThisMessageMap();
     }
 
     /// <summary>
-    /// Passes 0 and -1 to akji and nothing else.
+    /// Passes 0 and -1 to SetSize and nothing else.
     /// </summary>
     internal static void PtrArrayRemoveAll(CPtrArray* a)
     {
-        akji(a, 0L, -1L);
+        SetSize(a, 0L, -1L);
     }
 
     internal static void RegisterAtexitAfdr()
@@ -1241,22 +1241,22 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CMWizardSheetMessageMap(CMWizardSheet* a)
     {
-        return afee();
+        return CMWizardSheetGetThisMessageMap();
     }
 
     /// <summary>
-    /// Runs afei with the session first, then afeg, and applies the wizard style last.
+    /// Runs CMWizardSheetSetSession with the session first, then afeg, and applies the wizard style last.
     /// </summary>
     internal static void CMWizardSheetInitialize(CMWizardSheet* a, Session* pSession)
     {
-        afei(a, pSession);
+        CMWizardSheetSetSession(a, pSession);
         afeg(a);
-        agjd((WizardSheet*)a, WizardSheet.WizardStyle._msaaOnlyAero, 0u, 0u);
+        WizardSheetSetWizardStyle((WizardSheet*)a, WizardSheet.WizardStyle._msaaOnlyAero, 0u, 0u);
     }
 
     internal static int CMWizardSheetOnInitDialog(CMWizardSheet* a)
     {
-        return akiw((CWnd*)a);
+        return OnInitDialog((CWnd*)a);
     }
 
     internal static void RegisterAtexitAfgb()
@@ -1271,20 +1271,20 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CommitNewProfilePageMessageMap(CommitNewProfilePage* a)
     {
-        return afgo();
+        return CommitNewProfilePageGetThisMessageMap();
     }
 
     /// <summary>
-    /// Returns -1 when afgy reports 0. In an MFC wizard, -1 from the next handler keeps the current
-    /// page. Only a nonzero afgy lets the base handler pick the next page.
+    /// Returns -1 when CommitNewProfilePageCommit reports 0. In an MFC wizard, -1 from the next handler keeps the current
+    /// page. Only a nonzero CommitNewProfilePageCommit lets the base handler pick the next page.
     /// </summary>
     internal static int CommitNewProfilePageOnNext(CommitNewProfilePage* a)
     {
-        if (afgy(a) == 0)
+        if (CommitNewProfilePageCommit(a) == 0)
         {
             return -1;
         }
-        return agkb((WizardPage*)a);
+        return WizardPageOnWizardNext((WizardPage*)a);
     }
 
     /// <summary>
@@ -1293,7 +1293,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int CommitNewProfilePageOnSetActive(CommitNewProfilePage* a)
     {
-        int b = agka((WizardPage*)a);
+        int b = WizardPageOnSetActive((WizardPage*)a);
         afgu(a);
         afgs(a, 0);
         return b;
@@ -1306,12 +1306,12 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* ContainerComboMessageMap(ContainerCombo* a)
     {
-        return afip();
+        return ContainerComboGetThisMessageMap();
     }
 
     internal static void ContainerComboInitialize(ContainerCombo* a)
     {
-        akbs((CWnd*)a);
+        PreSubclassWindow((CWnd*)a);
         afiw(a);
     }
 
@@ -1327,7 +1327,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* CreateNewProfilePageMessageMap(CreateNewProfilePage* a)
     {
-        return afkw();
+        return CreateNewProfilePageGetThisMessageMap();
     }
 
     internal static void RectCopyFrom(CRect* a, tagRECT* lpSrcRect)
@@ -1342,22 +1342,22 @@ internal unsafe partial class Module1
 
     internal static void WindowMouseDownA(CWnd* a, uint nFlags, CPoint point)
     {
-        ajzb(a);
+        Default(a);
     }
 
     internal static void WindowMouseDownB(CWnd* a, uint nFlags, CPoint point)
     {
-        ajzb(a);
+        Default(a);
     }
 
     internal static void WindowMouseDownC(CWnd* a, uint nFlags, CPoint point)
     {
-        ajzb(a);
+        Default(a);
     }
 
     internal static void WindowMouseDownD(CWnd* a, uint nFlags, CPoint point)
     {
-        ajzb(a);
+        Default(a);
     }
 
     internal static CRuntimeClass* InfoToolTipCtrlRuntimeClass()
@@ -1367,12 +1367,12 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* InfoToolTipCtrlMessageMap(InfoToolTipCtrl* a)
     {
-        return afnr();
+        return InfoToolTipCtrlGetThisMessageMap();
     }
 
     internal static void InfoToolTipCtrlOnMouseMove(InfoToolTipCtrl* a)
     {
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static CRuntimeClass* BitmapInfoToolRuntimeClass()
@@ -1382,49 +1382,49 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* BitmapInfoToolMessageMap(BitmapInfoTool* a)
     {
-        return afod();
+        return BitmapInfoToolGetThisMessageMap();
     }
 
     internal static void BitmapInfoToolOnLButtonDownA(BitmapInfoTool* a, uint nFlags, CPoint point)
     {
         afoh(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void BitmapInfoToolOnLButtonDownB(BitmapInfoTool* a, uint nFlags, CPoint point)
     {
         afoh(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void BitmapInfoToolOnLButtonDownC(BitmapInfoTool* a, uint nFlags, CPoint point)
     {
         afoh(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void BitmapInfoToolOnLButtonDownD(BitmapInfoTool* a, uint nFlags, CPoint point)
     {
         afoh(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void BitmapInfoToolOnLButtonDownE(BitmapInfoTool* a, uint nFlags, CPoint point)
     {
         afoh(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void BitmapInfoToolOnLButtonDownF(BitmapInfoTool* a, uint nFlags, CPoint point)
     {
         afoh(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void BitmapInfoToolOnLButtonDownG(BitmapInfoTool* a, uint nFlags, CPoint point)
     {
         afoh(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static CRuntimeClass* BitmapInfoToolRuntimeClassB()
@@ -1434,7 +1434,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* IconInfoToolMessageMap(IconInfoTool* a)
     {
-        return afow();
+        return IconInfoToolGetThisMessageMap();
     }
 
     /// <summary>
@@ -1448,43 +1448,43 @@ internal unsafe partial class Module1
     internal static void IconInfoToolOnLButtonDownA(IconInfoTool* a, uint nFlags, CPoint point)
     {
         afoz(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void IconInfoToolOnLButtonDownB(IconInfoTool* a, uint nFlags, CPoint point)
     {
         afoz(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void IconInfoToolOnLButtonDownC(IconInfoTool* a, uint nFlags, CPoint point)
     {
         afoz(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void IconInfoToolOnLButtonDownD(IconInfoTool* a, uint nFlags, CPoint point)
     {
         afoz(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void IconInfoToolOnLButtonDownE(IconInfoTool* a, uint nFlags, CPoint point)
     {
         afoz(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void IconInfoToolOnLButtonDownF(IconInfoTool* a, uint nFlags, CPoint point)
     {
         afoz(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void IconInfoToolOnLButtonDownG(IconInfoTool* a, uint nFlags, CPoint point)
     {
         afoz(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static CRuntimeClass* IconInfoToolRuntimeClass()
@@ -1494,7 +1494,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* InfoToolMessageMap(InfoTool* a)
     {
-        return afpp();
+        return InfoToolGetThisMessageMap();
     }
 
     /// <summary>
@@ -1508,43 +1508,43 @@ internal unsafe partial class Module1
     internal static void InfoToolOnLButtonDownA(InfoTool* a, uint nFlags, CPoint point)
     {
         afqa(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void InfoToolOnLButtonDownB(InfoTool* a, uint nFlags, CPoint point)
     {
         afqa(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void InfoToolOnLButtonDownC(InfoTool* a, uint nFlags, CPoint point)
     {
         afqa(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void InfoToolOnLButtonDownD(InfoTool* a, uint nFlags, CPoint point)
     {
         afqa(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void InfoToolOnLButtonDownE(InfoTool* a, uint nFlags, CPoint point)
     {
         afqa(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void InfoToolOnLButtonDownF(InfoTool* a, uint nFlags, CPoint point)
     {
         afqa(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void InfoToolOnLButtonDownG(InfoTool* a, uint nFlags, CPoint point)
     {
         afqa(a);
-        ajzb((CWnd*)a);
+        Default((CWnd*)a);
     }
 
     internal static void RegisterAtexitAfrr()
@@ -1568,6 +1568,6 @@ internal unsafe partial class Module1
 
     internal static void MapDriveActionPageDoDataExchange(MapDriveActionPage* a, CDataExchange* pDX)
     {
-        aevz((ActionPage*)a, pDX);
+        ActionPageDoDataExchange((ActionPage*)a, pDX);
     }
 }

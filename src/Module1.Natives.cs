@@ -4,65 +4,65 @@
 
 internal unsafe partial class Module1
 {
-    internal static AFX_MSGMAP* aaed() => (AFX_MSGMAP*)StaticRecord(nameof(aaed));
-    internal static AFX_MSGMAP* aahl() => (AFX_MSGMAP*)StaticRecord(nameof(aahl));
-    internal static AFX_MSGMAP* aaiq() => (AFX_MSGMAP*)StaticRecord(nameof(aaiq));
-    internal static AFX_MSGMAP* aamp() => (AFX_MSGMAP*)StaticRecord(nameof(aamp));
-    internal static AFX_MSGMAP* aarc() => (AFX_MSGMAP*)StaticRecord(nameof(aarc));
-    internal static AFX_MSGMAP* aauu() => (AFX_MSGMAP*)StaticRecord(nameof(aauu));
-    internal static AFX_MSGMAP* aavh() => (AFX_MSGMAP*)StaticRecord(nameof(aavh));
-    internal static AFX_MSGMAP* aaxv() => (AFX_MSGMAP*)StaticRecord(nameof(aaxv));
-    internal static AFX_MSGMAP* abaj() => (AFX_MSGMAP*)StaticRecord(nameof(abaj));
-    internal static AFX_MSGMAP* abdr() => (AFX_MSGMAP*)StaticRecord(nameof(abdr));
-    internal static AFX_MSGMAP* abdz() => (AFX_MSGMAP*)StaticRecord(nameof(abdz));
-    internal static AFX_MSGMAP* abez() => (AFX_MSGMAP*)StaticRecord(nameof(abez));
-    internal static AFX_MSGMAP* abla() => (AFX_MSGMAP*)StaticRecord(nameof(abla));
-    internal static AFX_MSGMAP* abow() => (AFX_MSGMAP*)StaticRecord(nameof(abow));
-    internal static AFX_MSGMAP* abpl() => (AFX_MSGMAP*)StaticRecord(nameof(abpl));
-    internal static AFX_MSGMAP* ader() => (AFX_MSGMAP*)StaticRecord(nameof(ader));
-    internal static AFX_MSGMAP* adfd() => (AFX_MSGMAP*)StaticRecord(nameof(adfd));
-    internal static AFX_MSGMAP* adfm() => (AFX_MSGMAP*)StaticRecord(nameof(adfm));
-    internal static AFX_MSGMAP* adfw() => (AFX_MSGMAP*)StaticRecord(nameof(adfw));
-    internal static AFX_MSGMAP* adgs() => (AFX_MSGMAP*)StaticRecord(nameof(adgs));
-    internal static AFX_MSGMAP* adhj() => (AFX_MSGMAP*)StaticRecord(nameof(adhj));
-    internal static AFX_MSGMAP* adhy() => (AFX_MSGMAP*)StaticRecord(nameof(adhy));
-    internal static AFX_MSGMAP* adiq() => (AFX_MSGMAP*)StaticRecord(nameof(adiq));
-    internal static AFX_MSGMAP* adjl() => (AFX_MSGMAP*)StaticRecord(nameof(adjl));
-    internal static AFX_MSGMAP* adkg() => (AFX_MSGMAP*)StaticRecord(nameof(adkg));
-    internal static AFX_MSGMAP* adld() => (AFX_MSGMAP*)StaticRecord(nameof(adld));
-    internal static AFX_MSGMAP* adlw() => (AFX_MSGMAP*)StaticRecord(nameof(adlw));
-    internal static AFX_MSGMAP* adps() => (AFX_MSGMAP*)StaticRecord(nameof(adps));
-    internal static AFX_MSGMAP* adva() => (AFX_MSGMAP*)StaticRecord(nameof(adva));
-    internal static AFX_MSGMAP* adzy() => (AFX_MSGMAP*)StaticRecord(nameof(adzy));
-    internal static AFX_MSGMAP* aeap() => (AFX_MSGMAP*)StaticRecord(nameof(aeap));
-    internal static AFX_MSGMAP* aeay() => (AFX_MSGMAP*)StaticRecord(nameof(aeay));
-    internal static AFX_MSGMAP* aedl() => (AFX_MSGMAP*)StaticRecord(nameof(aedl));
-    internal static AFX_MSGMAP* aeha() => (AFX_MSGMAP*)StaticRecord(nameof(aeha));
-    internal static AFX_MSGMAP* aeiq() => (AFX_MSGMAP*)StaticRecord(nameof(aeiq));
-    internal static AFX_MSGMAP* aejn() => (AFX_MSGMAP*)StaticRecord(nameof(aejn));
-    internal static AFX_MSGMAP* aekr() => (AFX_MSGMAP*)StaticRecord(nameof(aekr));
-    internal static AFX_MSGMAP* aenl() => (AFX_MSGMAP*)StaticRecord(nameof(aenl));
-    internal static AFX_MSGMAP* aepm() => (AFX_MSGMAP*)StaticRecord(nameof(aepm));
-    internal static AFX_MSGMAP* aerk() => (AFX_MSGMAP*)StaticRecord(nameof(aerk));
-    internal static AFX_MSGMAP* aerq() => (AFX_MSGMAP*)StaticRecord(nameof(aerq));
-    internal static AFX_MSGMAP* aeru() => (AFX_MSGMAP*)StaticRecord(nameof(aeru));
-    internal static AFX_MSGMAP* aetn() => (AFX_MSGMAP*)StaticRecord(nameof(aetn));
-    internal static AFX_MSGMAP* aewb() => (AFX_MSGMAP*)StaticRecord(nameof(aewb));
-    internal static AFX_MSGMAP* aeyt() => (AFX_MSGMAP*)StaticRecord(nameof(aeyt));
-    internal static AFX_MSGMAP* aezh() => (AFX_MSGMAP*)StaticRecord(nameof(aezh));
-    internal static AFX_MSGMAP* aezt() => (AFX_MSGMAP*)StaticRecord(nameof(aezt));
-    internal static AFX_MSGMAP* afaf() => (AFX_MSGMAP*)StaticRecord(nameof(afaf));
-    internal static AFX_MSGMAP* afce() => (AFX_MSGMAP*)StaticRecord(nameof(afce));
-    internal static AFX_MSGMAP* afee() => (AFX_MSGMAP*)StaticRecord(nameof(afee));
-    internal static AFX_MSGMAP* afgo() => (AFX_MSGMAP*)StaticRecord(nameof(afgo));
-    internal static AFX_MSGMAP* afip() => (AFX_MSGMAP*)StaticRecord(nameof(afip));
-    internal static AFX_MSGMAP* afkw() => (AFX_MSGMAP*)StaticRecord(nameof(afkw));
-    internal static AFX_MSGMAP* afnr() => (AFX_MSGMAP*)StaticRecord(nameof(afnr));
-    internal static AFX_MSGMAP* afod() => (AFX_MSGMAP*)StaticRecord(nameof(afod));
-    internal static AFX_MSGMAP* afow() => (AFX_MSGMAP*)StaticRecord(nameof(afow));
-    internal static AFX_MSGMAP* afpp() => (AFX_MSGMAP*)StaticRecord(nameof(afpp));
-    internal static AFX_MSGMAP* zdr() => (AFX_MSGMAP*)StaticRecord(nameof(zdr));
-    internal static AFX_MSGMAP* zun() => (AFX_MSGMAP*)StaticRecord(nameof(zun));
+    internal static AFX_MSGMAP* WlDialogGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(WlDialogGetThisMessageMap));
+    internal static AFX_MSGMAP* StatusGraphCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(StatusGraphCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* AutoStatusGraphCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(AutoStatusGraphCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* CDiagsPageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CDiagsPageGetThisMessageMap));
+    internal static AFX_MSGMAP* DPTDisplayListCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(DPTDisplayListCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* IEDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(IEDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* IEDlgModelessGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(IEDlgModelessGetThisMessageMap));
+    internal static AFX_MSGMAP* CInfoPageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CInfoPageGetThisMessageMap));
+    internal static AFX_MSGMAP* CLogoCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CLogoCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* SortableHeaderCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(SortableHeaderCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* HeaderCtrlExGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(HeaderCtrlExGetThisMessageMap));
+    internal static AFX_MSGMAP* CNetDisplayListGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CNetDisplayListGetThisMessageMap));
+    internal static AFX_MSGMAP* PushMenuBtnGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(PushMenuBtnGetThisMessageMap));
+    internal static AFX_MSGMAP* FFListCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(FFListCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* CQuickListGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CQuickListGetThisMessageMap));
+    internal static AFX_MSGMAP* ActDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ActDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* ContDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ContDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* IntrinsicActDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(IntrinsicActDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* VpnActDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(VpnActDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* HotspotActDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(HotspotActDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* PrinterActDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(PrinterActDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* ScriptActDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ScriptActDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* MapDriveActDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(MapDriveActDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* CreateMappingsDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CreateMappingsDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* ShareActDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ShareActDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* CreateSharesDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CreateSharesDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* ContainerMainDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ContainerMainDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* CMOptionsGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CMOptionsGetThisMessageMap));
+    internal static AFX_MSGMAP* ConnMgmtPageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ConnMgmtPageGetThisMessageMap));
+    internal static AFX_MSGMAP* CGenericListDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CGenericListDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* CSimpleEditDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CSimpleEditDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* CScriptListDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CScriptListDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* NewRuleDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(NewRuleDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* ProfilesDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ProfilesDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* ProfTreeCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ProfTreeCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* ActTreeCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ActTreeCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* ContTreeCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ContTreeCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* ProfileWizardBtnGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ProfileWizardBtnGetThisMessageMap));
+    internal static AFX_MSGMAP* CRuleCounterDlgGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CRuleCounterDlgGetThisMessageMap));
+    internal static AFX_MSGMAP* CImageComboBoxGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CImageComboBoxGetThisMessageMap));
+    internal static AFX_MSGMAP* CImageListBoxGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CImageListBoxGetThisMessageMap));
+    internal static AFX_MSGMAP* CAutoCompletionComboBoxGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CAutoCompletionComboBoxGetThisMessageMap));
+    internal static AFX_MSGMAP* ActionComboGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ActionComboGetThisMessageMap));
+    internal static AFX_MSGMAP* ActionPageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ActionPageGetThisMessageMap));
+    internal static AFX_MSGMAP* ChooseProfilePageBaseGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ChooseProfilePageBaseGetThisMessageMap));
+    internal static AFX_MSGMAP* ChooseProfilePageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ChooseProfilePageGetThisMessageMap));
+    internal static AFX_MSGMAP* ChooseEditProfilePageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ChooseEditProfilePageGetThisMessageMap));
+    internal static AFX_MSGMAP* ChooseRemoveProfilePageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ChooseRemoveProfilePageGetThisMessageMap));
+    internal static AFX_MSGMAP* CMProfWizardSheetGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CMProfWizardSheetGetThisMessageMap));
+    internal static AFX_MSGMAP* CMWizardSheetGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CMWizardSheetGetThisMessageMap));
+    internal static AFX_MSGMAP* CommitNewProfilePageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CommitNewProfilePageGetThisMessageMap));
+    internal static AFX_MSGMAP* ContainerComboGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(ContainerComboGetThisMessageMap));
+    internal static AFX_MSGMAP* CreateNewProfilePageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(CreateNewProfilePageGetThisMessageMap));
+    internal static AFX_MSGMAP* InfoToolTipCtrlGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(InfoToolTipCtrlGetThisMessageMap));
+    internal static AFX_MSGMAP* BitmapInfoToolGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(BitmapInfoToolGetThisMessageMap));
+    internal static AFX_MSGMAP* IconInfoToolGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(IconInfoToolGetThisMessageMap));
+    internal static AFX_MSGMAP* InfoToolGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(InfoToolGetThisMessageMap));
+    internal static AFX_MSGMAP* WlPropPageGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(WlPropPageGetThisMessageMap));
+    internal static AFX_MSGMAP* UserSheetGetThisMessageMap() => (AFX_MSGMAP*)StaticRecord(nameof(UserSheetGetThisMessageMap));
 
     internal static CRuntimeClass* aahi() => (CRuntimeClass*)StaticRecord(nameof(aahi));
     internal static CRuntimeClass* addq() => (CRuntimeClass*)StaticRecord(nameof(addq));
@@ -102,28 +102,28 @@ internal unsafe partial class Module1
     private static void EnableChildren(CWnd* dialog, int enable, params int[] exceptIds) {
         for (HWND__* child = GetWindow(dialog->m_hWnd, 5u); child != null; child = GetWindow(child, 2u)) {
             if (System.Array.IndexOf(exceptIds, Window(child).Id) < 0) {
-                ajyz(ajzz(child), enable);
+                EnableWindow(FromHandle(child), enable);
             }
         }
     }
 
-    internal static void zcu(WlPropSheet* sheet, uint commandId) {
+    internal static void PropSheetPostCommand(WlPropSheet* sheet, uint commandId) {
         PostMessageW(sheet->Base.Base.m_hWnd, 0x0111u, commandId, 0L);
     }
 
     internal static void zda(WlPropSheet* sheet) {
-        ajzb((CWnd*)sheet);
+        Default((CWnd*)sheet);
     }
 
-    internal static Session* zdg(WlPropSheet* sheet) {
+    internal static Session* PropSheetGetSession(WlPropSheet* sheet) {
         return sheet->m_pSession;
     }
 
-    internal static WLRemoting.IAdapterObject zke(Session* session) {
+    internal static WLRemoting.IAdapterObject SessionGetAdapter(Session* session) {
         return GetAdapterHandleTarget(&session->m_adapter);
     }
 
-    internal static WlPropPage* zdn(WlPropPage* page, uint templateId, uint captionId, uint pageSize) {
+    internal static WlPropPage* ConstructWlPropPage(WlPropPage* page, uint templateId, uint captionId, uint pageSize) {
         *page = default;
         page->Base.Base.m_nIDTemplate = templateId;
         page->Base.m_nIDCaption = captionId;
@@ -132,123 +132,123 @@ internal unsafe partial class Module1
         return page;
     }
 
-    internal static UserSheet* zuj(UserSheet* sheet) {
+    internal static UserSheet* ConstructUserSheet(UserSheet* sheet) {
         *sheet = default;
         return sheet;
     }
 
-    internal static WlDialog* aady(WlDialog* dialog, uint templateId, CWnd* parent) {
+    internal static WlDialog* ConstructWlDialog(WlDialog* dialog, uint templateId, CWnd* parent) {
         *dialog = default;
         dialog->Base.m_nIDTemplate = templateId;
         dialog->Base.m_pParentWnd = parent;
         return dialog;
     }
 
-    internal static CWlanBase* zwz(CWlanBase* wlan, DiagsProcDataBase* adapter) {
+    internal static CWlanBase* ConstructWlanBase(CWlanBase* wlan, DiagsProcDataBase* adapter) {
         wlan->m_pAdapter = adapter;
         return wlan;
     }
 
-    internal static void znz(OpaqueRecordAyg* array, long newSize, long growBy) {
+    internal static void SetSize(OpaqueRecordAyg* array, long newSize, long growBy) {
         SetArraySize((CPtrArray*)array, newSize, growBy);
     }
 
-    internal static void zob(OpaqueRecordAyh* array, long newSize, long growBy) {
+    internal static void SetSize(OpaqueRecordAyh* array, long newSize, long growBy) {
         SetArraySize((CPtrArray*)array, newSize, growBy);
     }
 
-    internal static void zqp(OpaqueRecordAdk* array, long newSize, long growBy) {
+    internal static void SetSize(OpaqueRecordAdk* array, long newSize, long growBy) {
         SetArraySize((CPtrArray*)array, newSize, growBy);
     }
 
-    internal static void zyc(OpaqueRecordSa* array, long newSize, long growBy) {
+    internal static void SetSize(OpaqueRecordSa* array, long newSize, long growBy) {
         SetArraySize((CPtrArray*)array, newSize, growBy);
     }
 
-    internal static void aaje(OpaqueRecordAdl* array, long newSize, long growBy) {
+    internal static void SetSize(OpaqueRecordAdl* array, long newSize, long growBy) {
         SetArraySize((CPtrArray*)array, newSize, growBy);
     }
 
-    internal static void aasr(OpaqueRecordAdm* array, long newSize, long growBy) {
+    internal static void SetSize(OpaqueRecordAdm* array, long newSize, long growBy) {
         SetArraySize((CPtrArray*)array, newSize, growBy);
     }
 
-    internal static void abif(OpaqueRecordAyk* array, long newSize, long growBy) {
+    internal static void SetSize(OpaqueRecordAyk* array, long newSize, long growBy) {
         SetArraySize((CPtrArray*)array, newSize, growBy);
     }
 
-    internal static void abik(OpaqueRecordBxt* array, long newSize, long growBy) {
+    internal static void SetSize(OpaqueRecordBxt* array, long newSize, long growBy) {
         SetArraySize((CPtrArray*)array, newSize, growBy);
     }
 
-    internal static void aayh(std.ahc* list) {
+    internal static void Clear(std.vector<SUPPLICANT_INFO_t>* list) {
         list->_Mylast = list->_Myfirst;
     }
 
-    internal static void akfa(DPTDisplayListCtrl.ColumnSpec* spec) {
+    internal static void DestroyColumnSpec(DPTDisplayListCtrl.ColumnSpec* spec) {
         ReleaseString(&spec->m_title);
     }
 
-    internal static void akfr(ColSpecAdv* spec) {
+    internal static void DestroyColSpecAdv(ColSpecAdv* spec) {
         ReleaseString(&spec->m_title);
     }
 
-    private static void ReleaseString(ATL.cj* text) {
+    private static void ReleaseString(ATL.CStringT* text) {
         delete(text->Base.m_pszData);
         text->Base.m_pszData = null;
     }
 
-    internal static StatusGraphType aahw(StatusGraphCtrl* graph) {
+    internal static StatusGraphType StatusGraphGetType(StatusGraphCtrl* graph) {
         return graph->m_type;
     }
 
-    internal static void aahx(StatusGraphCtrl* graph, StatusGraphType type) {
+    internal static void StatusGraphSetType(StatusGraphCtrl* graph, StatusGraphType type) {
         graph->m_type = type;
     }
 
     internal static void aaia(StatusGraphCtrl* graph) {
-        ajzb((CWnd*)graph);
+        Default((CWnd*)graph);
     }
 
     internal static void aaif(StatusGraphCtrl* graph) {
-        ajzb((CWnd*)graph);
+        Default((CWnd*)graph);
     }
 
-    internal static void aail(StatusGraphCtrl* graph) {
-        ajzb((CWnd*)graph);
+    internal static void StatusGraphOnTimer(StatusGraphCtrl* graph) {
+        Default((CWnd*)graph);
     }
 
-    internal static void zdx(WlPropPage* page) {
+    internal static void WlPropPageOnOK(WlPropPage* page) {
     }
 
-    internal static int xpi(CBaseDlg* dialog) {
-        return akiw((CWnd*)dialog);
+    internal static int BaseDlgOnInitDialog(CBaseDlg* dialog) {
+        return OnInitDialog((CWnd*)dialog);
     }
 
-    internal static int aeaq(CSimpleEditDlg* dialog) {
-        return akiw((CWnd*)dialog);
+    internal static int SimpleEditDlgOnInitDialog(CSimpleEditDlg* dialog) {
+        return OnInitDialog((CWnd*)dialog);
     }
 
     internal static void adpu(CMOptions* options) {
     }
 
-    internal static void addz(ActContDlg* dialog, int modified) {
+    internal static void ActContDlgSetModified(ActContDlg* dialog, int modified) {
         dialog->m_bModified = modified;
     }
 
-    internal static void adie(ScriptActDlg* dialog, int enable) {
+    internal static void ScriptActDlgEnableControls(ScriptActDlg* dialog, int enable) {
         EnableChildren((CWnd*)dialog, enable);
     }
 
-    internal static void adms(ContainerMainDlg* dialog, int enable) {
+    internal static void ContainerMainDlgEnableControls(ContainerMainDlg* dialog, int enable) {
         EnableChildren((CWnd*)dialog, enable);
     }
 
-    internal static void aeeg(NewRuleDlg* dialog, int enable) {
+    internal static void NewRuleDlgEnableControls(NewRuleDlg* dialog, int enable) {
         EnableChildren((CWnd*)dialog, enable);
     }
 
-    internal static void advn(ConnMgmtPage* page, int enable) {
+    internal static void ConnMgmtPageEnableControls(ConnMgmtPage* page, int enable) {
         EnableChildren((CWnd*)page, enable);
     }
 
@@ -256,21 +256,21 @@ internal unsafe partial class Module1
     }
 
     internal static void adlm(CreateSharesDlg* dialog) {
-        ajzb((CWnd*)dialog);
+        Default((CWnd*)dialog);
     }
 
-    internal static int advo(ConnMgmtPage* page) {
+    internal static int ConnMgmtPageGetSelectedIndex(ConnMgmtPage* page) {
         return page->m_nSelected;
     }
 
-    internal static ConnRuleInfo* advq(ConnMgmtPage* page, int index) {
+    internal static ConnRuleInfo* ConnMgmtPageGetRule(ConnMgmtPage* page, int index) {
         if (index < 0 || index >= page->m_rules.m_nSize) {
             return null;
         }
         return ((ConnRuleInfo**)page->m_rules.m_pData)[index];
     }
 
-    internal static void advs(ConnMgmtPage* page) {
+    internal static void ConnMgmtPageUpdate(ConnMgmtPage* page) {
     }
 
     internal static void adwd(ConnMgmtPage* page) {
@@ -326,15 +326,15 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int aeir(ProfTreeCtrl* tree, tagCREATESTRUCTW* createStruct) {
-        return (int)ajzb((CWnd*)tree);
+    internal static int ProfTreeCtrlOnCreate(ProfTreeCtrl* tree, tagCREATESTRUCTW* createStruct) {
+        return (int)Default((CWnd*)tree);
     }
 
-    internal static int aeis(ProfTreeCtrl* tree) {
-        return (int)ajzb((CWnd*)tree);
+    internal static int ProfTreeCtrlGetStatus(ProfTreeCtrl* tree) {
+        return (int)Default((CWnd*)tree);
     }
 
-    internal static void aeit(ProfTreeCtrl* tree) {
+    internal static void ProfTreeCtrlReset(ProfTreeCtrl* tree) {
         Window(tree->Base.Base.m_hWnd).Items.Clear();
     }
 
@@ -344,7 +344,7 @@ internal unsafe partial class Module1
     internal static void aejd(ProfTreeCtrl* tree) {
     }
 
-    internal static _TREEITEM* aejx(ActTreeCtrl* tree, ActDBInfo* info) {
+    internal static _TREEITEM* ActTreeCtrlAddItem(ActTreeCtrl* tree, ActDBInfo* info) {
         HostItem item = new HostItem { Data = (long)info };
         Window(tree->Base.Base.Base.m_hWnd).Items.Add(item);
         long handle = NewHandle();
@@ -352,11 +352,11 @@ internal unsafe partial class Module1
         return (_TREEITEM*)handle;
     }
 
-    internal static void aeub(ActionCombo* combo, tagACTION_ATTRIBUTE attribute, int selected) {
+    internal static void ActionComboAddAttribute(ActionCombo* combo, tagACTION_ATTRIBUTE attribute, int selected) {
         Window(combo->Base.m_hWnd).Items.Add(new HostItem { Data = (long)attribute });
     }
 
-    internal static void aetp(ActionCombo* combo) {
+    internal static void ActionComboResetContent(ActionCombo* combo) {
         Window(combo->Base.m_hWnd).Items.Clear();
     }
 
@@ -369,48 +369,48 @@ internal unsafe partial class Module1
     internal static void afiw(ContainerCombo* combo) {
     }
 
-    internal static void aevz(ActionPage* page, CDataExchange* exchange) {
+    internal static void ActionPageDoDataExchange(ActionPage* page, CDataExchange* exchange) {
     }
 
-    internal static void aewf(ActionPage* page) {
+    internal static void ActionPageDisableControls(ActionPage* page) {
         EnableChildren((CWnd*)page, 0, 4457, 4458);
     }
 
-    internal static void aewg(ActionPage* page) {
+    internal static void ActionPageEnableControls(ActionPage* page) {
         EnableChildren((CWnd*)page, 1, 4457, 4458);
     }
 
-    internal static int agka(WizardPage* page) {
-        return akeh((CPropertyPage*)page);
+    internal static int WizardPageOnSetActive(WizardPage* page) {
+        return OnSetActive((CPropertyPage*)page);
     }
 
-    internal static int agkb(WizardPage* page) {
+    internal static int WizardPageOnWizardNext(WizardPage* page) {
         // 0 moves on to the next page.
         return 0;
     }
 
-    internal static void agjd(WizardSheet* sheet, WizardSheet.WizardStyle style, uint flags, uint extra) {
+    internal static void WizardSheetSetWizardStyle(WizardSheet* sheet, WizardSheet.WizardStyle style, uint flags, uint extra) {
         sheet->m_style = style;
     }
 
-    internal static void afei(CMWizardSheet* sheet, Session* session) {
+    internal static void CMWizardSheetSetSession(CMWizardSheet* sheet, Session* session) {
         sheet->m_pSession = session;
     }
 
     internal static void afeg(CMWizardSheet* sheet) {
     }
 
-    internal static void aeyr(ChooseProfilePageBase* page, CDataExchange* exchange) {
+    internal static void ChooseProfilePageBaseDoDataExchange(ChooseProfilePageBase* page, CDataExchange* exchange) {
     }
 
-    internal static int aeyu(ChooseProfilePageBase* page) {
-        return agka((WizardPage*)page);
+    internal static int ChooseProfilePageBaseOnSetActive(ChooseProfilePageBase* page) {
+        return WizardPageOnSetActive((WizardPage*)page);
     }
 
     internal static void aeyw(ChooseProfilePageBase* page) {
     }
 
-    internal static int afgy(CommitNewProfilePage* page) {
+    internal static int CommitNewProfilePageCommit(CommitNewProfilePage* page) {
         return 1;
     }
 
@@ -427,10 +427,10 @@ internal unsafe partial class Module1
     }
 
     internal static void abgb(CNetDisplayList* list, ulong wParam, long lParam) {
-        ajzb((CWnd*)list);
+        Default((CWnd*)list);
     }
 
-    internal static void abqv(CQuickList* list, int topItem, int bottomItem, int column, int mode, int erase) {
+    internal static void QuickListRedraw(CQuickList* list, int topItem, int bottomItem, int column, int mode, int erase) {
     }
 
     internal static void afoh(BitmapInfoTool* tool) {

@@ -11,14 +11,14 @@ internal partial class Module1
     private const int ArchiveEndOfFile = 3;
 
     internal static unsafe int PropSheetOnCreate(WlPropSheet* sheet, tagCREATESTRUCTW* createStruct) {
-        akcd((CPropertySheet*)sheet, 0);
-        // Returning -1 aborts window creation, and any other result from ajzb lets creation
+        EnableStackedTabs((CPropertySheet*)sheet, 0);
+        // Returning -1 aborts window creation, and any other result from Default lets creation
         // continue.
-        return (int)ajzb((CWnd*)sheet) == -1 ? -1 : 0;
+        return (int)Default((CWnd*)sheet) == -1 ? -1 : 0;
     }
 
     internal static unsafe void PropSheetPostDefaultCommand(WlPropSheet* sheet) {
-        zcu(sheet, 1006u);
+        PropSheetPostCommand(sheet, 1006u);
     }
 
     internal static unsafe long PropSheetHandleEvent(WlPropSheet* sheet, ulong wParam, long lParam) {
@@ -26,32 +26,32 @@ internal partial class Module1
         return 0L;
     }
 
-    internal static unsafe int PropSheetAcceptString(WlPropSheet* sheet, ATL.cj* adapterName) {
+    internal static unsafe int PropSheetAcceptString(WlPropSheet* sheet, ATL.CStringT* adapterName) {
         return 1;
     }
 
     internal static unsafe WLRemoting.IAdapterObject GetPropSheetSessionAdapter(WlPropSheet* sheet) {
         WLRemoting.IAdapterObject adapter = null;
         // Yields null when the sheet has no session. Callers must handle a null adapter.
-        Session* session = zdg(sheet);
+        Session* session = PropSheetGetSession(sheet);
         if (session != null) {
-            adapter = zke(session);
+            adapter = SessionGetAdapter(session);
         }
         return adapter;
     }
 
     internal static unsafe CObject* CreatePropPage() {
         // The raw block is allocated first and constructed separately. A failed allocation returns
-        // null, and a constructor exception frees the block through xys before rethrowing, so a
+        // null, and a constructor exception frees the block through DeleteOnConstructorThrow before rethrowing, so a
         // half-built page is never leaked.
         WlPropPage* page = (WlPropPage*)@new(392ul);
         if (page == null) {
             return null;
         }
         try {
-            return (CObject*)zdn(page, 0u, 0u, 104u);
+            return (CObject*)ConstructWlPropPage(page, 0u, 0u, 104u);
         } catch {
-            xys(page);
+            DeleteOnConstructorThrow(page);
             throw;
         }
     }
@@ -61,7 +61,7 @@ internal partial class Module1
     }
 
     internal static unsafe AFX_MSGMAP* GetPropPageMessageMap(WlPropPage* page) {
-        return zdr();
+        return WlPropPageGetThisMessageMap();
     }
 
     internal static unsafe void OnPropPageSetActive(WlPropPage* page, int doQuery) {
@@ -74,7 +74,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe WLRemoting.IServerAppObject GetServerAppFromHandle(fz* slot) {
+    internal static unsafe WLRemoting.IServerAppObject GetServerAppFromHandle(gcroot<WLRemoting.IServerAppObject>* slot) {
         // The slot holds a GCHandle packed as a 64-bit integer. The cast throws if the target is
         // not an IServerAppObject.
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
@@ -86,7 +86,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe awp* AllocPtrHandle(awp* slot) {
+    internal static unsafe gcroot<IpcChannel>* AllocPtrHandle(gcroot<IpcChannel>* slot) {
         // The handle starts with a null target, so Set... must run before any Get... returns
         // something usable. The slot owns the handle until the matching Free call.
         IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
@@ -96,7 +96,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreePtrHandle(awp* slot) {
+    internal static unsafe void FreePtrHandle(gcroot<IpcChannel>* slot) {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         // Free must run exactly once per Alloc. The slot is zeroed afterwards, so a later lookup
         // on it fails instead of reaching a recycled handle.
@@ -106,7 +106,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe awp* SetPtrHandleIpcChannel(awp* slot, IpcChannel channel) {
+    internal static unsafe gcroot<IpcChannel>* SetPtrHandleIpcChannel(gcroot<IpcChannel>* slot, IpcChannel channel) {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         // The handle stays allocated while its target is replaced. Setting null releases the
         // previous channel to the collector without freeing the slot.
@@ -116,7 +116,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe fz* AllocServerAppHandle(fz* slot) {
+    internal static unsafe gcroot<WLRemoting.IServerAppObject>* AllocServerAppHandle(gcroot<WLRemoting.IServerAppObject>* slot) {
         // Same ownership rule as the other slots: allocate once, set the target, free once.
         IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(long*)slot = handle.ToInt64();
@@ -125,7 +125,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeServerAppHandle(fz* slot) {
+    internal static unsafe void FreeServerAppHandle(gcroot<WLRemoting.IServerAppObject>* slot) {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         // Zeroing after Free keeps a stale value from being turned back into a handle.
         handle.Free();
@@ -134,7 +134,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe fz* SetServerAppHandleTarget(fz* slot, WLRemoting.IServerAppObject target) {
+    internal static unsafe gcroot<WLRemoting.IServerAppObject>* SetServerAppHandleTarget(gcroot<WLRemoting.IServerAppObject>* slot, WLRemoting.IServerAppObject target) {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         // Replaces the target in place, so existing holders of the slot see the new server object.
         handle.Target = target;
@@ -142,7 +142,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe WLRemoting.IServerAppObject GetServerAppHandleTarget(fz* slot) {
+    internal static unsafe WLRemoting.IServerAppObject GetServerAppHandleTarget(gcroot<WLRemoting.IServerAppObject>* slot) {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         // Returns null while no target has been set. A target of another type makes the cast
         // throw.
@@ -151,7 +151,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe awq* AllocAdapterHandle(awq* slot) {
+    internal static unsafe gcroot<WLRemoting.IAdapterObject>* AllocAdapterHandle(gcroot<WLRemoting.IAdapterObject>* slot) {
         // Adapter slots follow the same allocate, set, free sequence.
         IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(long*)slot = handle.ToInt64();
@@ -160,7 +160,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeAdapterHandle(awq* slot) {
+    internal static unsafe void FreeAdapterHandle(gcroot<WLRemoting.IAdapterObject>* slot) {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         // The slot is zeroed after Free, so it cannot be freed or read twice through the same
         // value.
@@ -170,21 +170,21 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe awq* SetAdapterHandleTarget(awq* slot, WLRemoting.IAdapterObject target) {
+    internal static unsafe gcroot<WLRemoting.IAdapterObject>* SetAdapterHandleTarget(gcroot<WLRemoting.IAdapterObject>* slot, WLRemoting.IAdapterObject target) {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         handle.Target = target;
         return slot;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe WLRemoting.IAdapterObject GetAdapterHandleTarget(awq* slot) {
+    internal static unsafe WLRemoting.IAdapterObject GetAdapterHandleTarget(gcroot<WLRemoting.IAdapterObject>* slot) {
         // Returns null until an adapter has been assigned.
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         return (WLRemoting.IAdapterObject)handle.Target;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe WLRemoting.IAdapterObject GetAdapterHandleTargetChecked(awq* slot) {
+    internal static unsafe WLRemoting.IAdapterObject GetAdapterHandleTargetChecked(gcroot<WLRemoting.IAdapterObject>* slot) {
         // The body is identical to GetAdapterHandleTarget, and null is returned the same way.
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         return (WLRemoting.IAdapterObject)handle.Target;
@@ -192,7 +192,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe awr* AllocEventHandlerHandle(awr* slot) {
+    internal static unsafe gcroot<RemoteEventHandler>* AllocEventHandlerHandle(gcroot<RemoteEventHandler>* slot) {
         // Event-handler slots follow the same allocate, set, free sequence.
         IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(long*)slot = handle.ToInt64();
@@ -201,7 +201,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeEventHandlerHandle(awr* slot) {
+    internal static unsafe void FreeEventHandlerHandle(gcroot<RemoteEventHandler>* slot) {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         // Free exactly once. The slot is then zeroed.
         handle.Free();
@@ -210,14 +210,14 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe awr* SetEventHandlerHandleTarget(awr* slot, RemoteEventHandler target) {
+    internal static unsafe gcroot<RemoteEventHandler>* SetEventHandlerHandleTarget(gcroot<RemoteEventHandler>* slot, RemoteEventHandler target) {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         handle.Target = target;
         return slot;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe RemoteEventHandler GetEventHandlerHandleTarget(awr* slot) {
+    internal static unsafe RemoteEventHandler GetEventHandlerHandleTarget(gcroot<RemoteEventHandler>* slot) {
         // The cast throws if the stored object is not a RemoteEventHandler.
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)slot));
         return (RemoteEventHandler)handle.Target;
@@ -250,7 +250,7 @@ internal partial class Module1
     internal static unsafe void ResetWordArray(CWordArray* array) {
         // Passing -1 as the size argument with index 0 is the reset form used by every ResetArray
         // helper here.
-        akcp(array, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static unsafe int SiteMonAlwaysTrue(SiteMonData* data) {
@@ -262,11 +262,11 @@ internal partial class Module1
     }
 
     internal static unsafe void ResetArrayG(OpaqueRecordAyg* array) {
-        znz(array, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static unsafe void ResetArrayH(OpaqueRecordAyh* array) {
-        zob(array, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static unsafe ATL.CTimeSpan* InitTimeSpanFromTicks(ATL.CTimeSpan* span, long time) {
@@ -289,11 +289,11 @@ internal partial class Module1
     }
 
     internal static unsafe void ResetArrayK(OpaqueRecordAdk* array) {
-        zqp(array, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static unsafe int WndCopyDataResult(CWnd* wnd, CWnd* sender, tagCOPYDATASTRUCT* copyData) {
-        return (int)ajzb(wnd);
+        return (int)Default(wnd);
     }
 
     internal static unsafe CRuntimeClass* GetWndRuntimeClass() {
@@ -308,9 +308,9 @@ internal partial class Module1
             return null;
         }
         try {
-            return (CObject*)zuj(sheet);
+            return (CObject*)ConstructUserSheet(sheet);
         } catch {
-            xys(sheet);
+            DeleteOnConstructorThrow(sheet);
             throw;
         }
     }
@@ -320,7 +320,7 @@ internal partial class Module1
     }
 
     internal static unsafe AFX_MSGMAP* GetUserSheetMessageMap(UserSheet* sheet) {
-        return zun();
+        return UserSheetGetThisMessageMap();
     }
 
     internal static unsafe long UserSheetHandleTrue(UserSheet* sheet, ulong wParam, long lParam) {
@@ -340,7 +340,7 @@ internal partial class Module1
     }
 
     internal static unsafe CWlanCurrentConnection* InitWlanCurrentConnection(CWlanCurrentConnection* connection, DiagsProcDataBase* adapter) {
-        zwz((CWlanBase*)connection, adapter);
+        ConstructWlanBase((CWlanBase*)connection, adapter);
         return connection;
     }
 
@@ -348,7 +348,7 @@ internal partial class Module1
     }
 
     internal static unsafe CWlanIHVControl* InitWlanIHVControl(CWlanIHVControl* control, DiagsProcDataBase* adapter) {
-        zwz((CWlanBase*)control, adapter);
+        ConstructWlanBase((CWlanBase*)control, adapter);
         return control;
     }
 
@@ -356,7 +356,7 @@ internal partial class Module1
     }
 
     internal static unsafe CWlanRegisterNotification* InitWlanRegisterNotification(CWlanRegisterNotification* notification, DiagsProcDataBase* adapter) {
-        zwz((CWlanBase*)notification, adapter);
+        ConstructWlanBase((CWlanBase*)notification, adapter);
         return notification;
     }
 
@@ -364,19 +364,19 @@ internal partial class Module1
     }
 
     internal static unsafe void ResetArrayW(OpaqueRecordSa* array) {
-        zyc(array, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static unsafe void ArchiveReadChecked(CArchive* archive, void* buffer, uint count) {
         // A short read is an error here. Fewer bytes than requested raises an archive exception
         // with the end-of-file cause, so callers never continue with a partly filled buffer.
-        if (akdg(archive, buffer, count) != count) {
+        if (Read(archive, buffer, count) != count) {
             AfxThrowArchiveException(ArchiveEndOfFile, null);
         }
     }
 
     internal static unsafe CWnd* FindWndByName(char* className, char* windowName) {
-        return ajzz(FindWindowW(className, windowName));
+        return FromHandle(FindWindowW(className, windowName));
     }
 
     internal static unsafe CRuntimeClass* GetCWndRuntimeClass() {
@@ -394,9 +394,9 @@ internal partial class Module1
             return null;
         }
         try {
-            return (CObject*)aady(dialog, 0u, null);
+            return (CObject*)ConstructWlDialog(dialog, 0u, null);
         } catch {
-            xys(dialog);
+            DeleteOnConstructorThrow(dialog);
             throw;
         }
     }
@@ -409,7 +409,7 @@ internal partial class Module1
     }
 
     internal static unsafe AFX_MSGMAP* GetWlDialogMessageMap(WlDialog* dialog) {
-        return aaed();
+        return WlDialogGetThisMessageMap();
     }
 
     internal static unsafe void MoveMemoryChecked(void* destination, ulong destinationSize, void* source, ulong count) {
@@ -419,9 +419,9 @@ internal partial class Module1
     }
 
     internal static unsafe int CreatePenObject(CPen* pen, int penStyle, int width, uint color) {
-        // akdu receives the new GDI handle. If CreatePen fails, the null handle is passed on as
+        // Attach receives the new GDI handle. If CreatePen fails, the null handle is passed on as
         // is.
-        return akdu((CGdiObject*)pen, (void*)CreatePen(penStyle, width, color));
+        return Attach((CGdiObject*)pen, (void*)CreatePen(penStyle, width, color));
     }
 
     internal static float ceil(float value) {
@@ -433,7 +433,7 @@ internal partial class Module1
     }
 
     internal static unsafe AFX_MSGMAP* GetStatusGraphMessageMap(StatusGraphCtrl* graph) {
-        return aahl();
+        return StatusGraphCtrlGetThisMessageMap();
     }
 
     internal static unsafe void OnStatusGraphInit(StatusGraphCtrl* graph) {
@@ -451,15 +451,15 @@ internal partial class Module1
     internal static unsafe void StatusGraphToggleType(StatusGraphCtrl* graph, uint flags, CPoint point) {
         // Each click advances the graph type in a fixed cycle: Bars, then Line, then Text, then
         // back to Bars. Any other type is left unchanged.
-        switch (aahw(graph)) {
+        switch (StatusGraphGetType(graph)) {
         case StatusGraphType.Bars:
-            aahx(graph, StatusGraphType.Line);
+            StatusGraphSetType(graph, StatusGraphType.Line);
             break;
         case StatusGraphType.Line:
-            aahx(graph, StatusGraphType.Text);
+            StatusGraphSetType(graph, StatusGraphType.Text);
             break;
         case StatusGraphType.Text:
-            aahx(graph, StatusGraphType.Bars);
+            StatusGraphSetType(graph, StatusGraphType.Bars);
             break;
         }
     }
@@ -469,7 +469,7 @@ internal partial class Module1
     }
 
     internal static unsafe AFX_MSGMAP* GetAutoStatusGraphMessageMap(AutoStatusGraphCtrl* graph) {
-        return aaiq();
+        return AutoStatusGraphCtrlGetThisMessageMap();
     }
 
     internal static unsafe void OnAutoStatusGraphInit(AutoStatusGraphCtrl* graph) {
@@ -482,15 +482,15 @@ internal partial class Module1
     }
 
     internal static unsafe void OnAutoStatusGraphTimer(AutoStatusGraphCtrl* graph) {
-        aail((StatusGraphCtrl*)graph);
+        StatusGraphOnTimer((StatusGraphCtrl*)graph);
     }
 
     internal static unsafe void ResetArrayL(OpaqueRecordAdl* array) {
-        aaje(array, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static unsafe int InsertListItem(CListCtrl* list, int item, char* text) {
-        return aali(list, 1u, item, text, 0u, 0u, 0, 0L);
+        return InsertItem(list, 1u, item, text, 0u, 0u, 0, 0L);
     }
 
     internal static unsafe void OnDiagsInit(DiagsProcDataBase* diags) {
@@ -534,13 +534,13 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int DiagsDumpToString(DiagsProcDataBase* diags, ATL.cj* dump) {
-        ajyj((ATL.et*)dump);
+    internal static unsafe int DiagsDumpToString(DiagsProcDataBase* diags, ATL.CStringT* dump) {
+        Empty((ATL.CSimpleStringT*)dump);
         return 0;
     }
 
     internal static unsafe AFX_MSGMAP* GetDiagsPageMessageMap(CDiagsPage* page) {
-        return aamp();
+        return CDiagsPageGetThisMessageMap();
     }
 
     internal static unsafe void OnDiagsPageNotify(CDiagsPage* page, uint data, uint command) {
@@ -550,7 +550,7 @@ internal partial class Module1
         // aano is called with 1 before the base OnSetActive, and the base result is what decides
         // activation.
         aano(page, 1);
-        return akeh((CPropertyPage*)page);
+        return OnSetActive((CPropertyPage*)page);
     }
 
     internal static unsafe void DeflateRectBy(CRect* rect, int x, int y) {
@@ -564,15 +564,15 @@ internal partial class Module1
     }
 
     internal static unsafe AFX_MSGMAP* GetDisplayListMessageMap(DPTDisplayListCtrl* list) {
-        return aarc();
+        return DPTDisplayListCtrlGetThisMessageMap();
     }
 
     internal static unsafe long DisplayListWndProc(DPTDisplayListCtrl* list, uint message, ulong wParam, long lParam) {
-        return akfb((CWnd*)list, message, wParam, lParam);
+        return WindowProc((CWnd*)list, message, wParam, lParam);
     }
 
     internal static unsafe void DisplayListPreSubclass(DPTDisplayListCtrl* list) {
-        akbs((CWnd*)list);
+        PreSubclassWindow((CWnd*)list);
     }
 
     internal static unsafe void OnDisplayListNotifyA(DPTDisplayListCtrl* list, tagNMHDR* header, long* result) {
@@ -591,11 +591,11 @@ internal partial class Module1
     }
 
     internal static unsafe void ResetArrayM(OpaqueRecordAdm* array) {
-        aasr(array, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static unsafe void* DeleteColumnSpec(DPTDisplayListCtrl.ColumnSpec* spec, uint flags) {
-        akfa(spec);
+        DestroyColumnSpec(spec);
         // Bit 0 of flags selects whether the memory is also freed. With the bit clear, the spec is
         // only destroyed in place, for storage the caller owns. The returned pointer is dangling
         // whenever bit 0 was set.
@@ -613,15 +613,15 @@ internal partial class Module1
     }
 
     internal static unsafe AFX_MSGMAP* GetIEDlgMessageMap(IEDlg* dialog) {
-        return aauu();
+        return IEDlgGetThisMessageMap();
     }
 
     internal static unsafe void ReleaseByteArrayEnum(IEEnumerator* enumerator) {
-        akfh((CByteArray*)enumerator);
+        DestroyByteArray((CByteArray*)enumerator);
     }
 
     internal static unsafe AFX_MSGMAP* GetIEDlgModelessMessageMap(IEDlgModeless* dialog) {
-        return aavh();
+        return IEDlgModelessGetThisMessageMap();
     }
 
     internal static unsafe int GetTextMetrics(HDC__* hdc, tagTEXTMETRICW* metrics) {
@@ -629,21 +629,21 @@ internal partial class Module1
     }
 
     internal static unsafe CFont* WrapFontHandle(HFONT__* font) {
-        return (CFont*)akfi((void*)font);
+        return (CFont*)FromHandle((void*)font);
     }
 
     internal static unsafe void OnInfoPageDoDataExchange(CInfoPage* page, CDataExchange* exchange) {
     }
 
     internal static unsafe AFX_MSGMAP* GetInfoPageMessageMap(CInfoPage* page) {
-        return aaxv();
+        return CInfoPageGetThisMessageMap();
     }
 
-    internal static unsafe void ClearSupplicantList(std.ahc* list) {
-        aayh(list);
+    internal static unsafe void ClearSupplicantList(std.vector<SUPPLICANT_INFO_t>* list) {
+        Clear(list);
     }
 
-    internal static unsafe SUPPLICANT_INFO_t* GetSupplicantInfoAt(std.ahc* list, ulong position) {
+    internal static unsafe SUPPLICANT_INFO_t* GetSupplicantInfoAt(std.vector<SUPPLICANT_INFO_t>* list, ulong position) {
         // The first 64-bit word of the list is the base address of a packed array of 32-byte
         // records, so position 3 resolves to base + 96. Position is not checked against the list
         // length, so callers must keep it below the element count.
@@ -666,11 +666,11 @@ internal partial class Module1
     }
 
     internal static unsafe int CreatePaletteObject(CPalette* palette, tagLOGPALETTE* logPalette) {
-        return akdu((CGdiObject*)palette, (void*)CreatePalette(logPalette));
+        return Attach((CGdiObject*)palette, (void*)CreatePalette(logPalette));
     }
 
     internal static unsafe AFX_MSGMAP* GetLogoCtrlMessageMap(CLogoCtrl* logo) {
-        return abaj();
+        return CLogoCtrlGetThisMessageMap();
     }
 
     internal static unsafe bool IsImageListReplaceIconNull(CComCtlWrapper.ImageList_ReplaceIcon_Type* function) {
@@ -687,31 +687,31 @@ internal partial class Module1
         // The numeric id is passed as a pointer in the MAKEINTRESOURCE form, keeping the id in the
         // low 16 bits. AfxFindResourceHandle locates the module that holds it.
         char* resource = (char*)(ushort)resourceId;
-        return akdu((CGdiObject*)bitmap, (void*)LoadBitmapW(AfxFindResourceHandle(resource, (char*)2), resource));
+        return Attach((CGdiObject*)bitmap, (void*)LoadBitmapW(AfxFindResourceHandle(resource, (char*)2), resource));
     }
 
     internal static unsafe int CreatePopupMenuObject(CMenu* menu) {
-        return akbn(menu, CreatePopupMenu());
+        return Attach(menu, CreatePopupMenu());
     }
 
     internal static unsafe void OnWndLButtonDownNoOp(CWnd* wnd, uint flags, CPoint point) {
-        ajzb(wnd);
+        Default(wnd);
     }
 
     internal static unsafe void OnWndLButtonUpNoOp(CWnd* wnd, uint flags, CPoint point) {
-        ajzb(wnd);
+        Default(wnd);
     }
 
     internal static unsafe void OnWndRButtonDownNoOp(CWnd* wnd, uint flags, CPoint point) {
-        ajzb(wnd);
+        Default(wnd);
     }
 
     internal static unsafe void OnWndRButtonUpNoOp(CWnd* wnd, uint flags, CPoint point) {
-        ajzb(wnd);
+        Default(wnd);
     }
 
     internal static unsafe void OnWndSetFocusNoOp(CWnd* wnd, CWnd* oldWnd) {
-        ajzb(wnd);
+        Default(wnd);
     }
 
     internal static unsafe HICON__* LoadCursorResource(CWinApp* app, uint resourceId) {
@@ -721,21 +721,21 @@ internal partial class Module1
     }
 
     internal static unsafe AFX_MSGMAP* GetSortableHeaderMessageMap(SortableHeaderCtrl* header) {
-        return abdr();
+        return SortableHeaderCtrlGetThisMessageMap();
     }
 
     internal static unsafe AFX_MSGMAP* GetHeaderCtrlExMessageMap(HeaderCtrlEx* header) {
-        return abdz();
+        return HeaderCtrlExGetThisMessageMap();
     }
 
     internal static unsafe void HeaderCtrlExPreSubclass(HeaderCtrlEx* header) {
-        // abee runs before the base pre-subclass step, so its setup is in place when akbs runs.
+        // abee runs before the base pre-subclass step, so its setup is in place when PreSubclassWindow runs.
         abee(header);
-        akbs((CWnd*)header);
+        PreSubclassWindow((CWnd*)header);
     }
 
     internal static unsafe AFX_MSGMAP* GetNetDisplayListMessageMap(CNetDisplayList* list) {
-        return abez();
+        return CNetDisplayListGetThisMessageMap();
     }
 
     internal static unsafe long NetDisplayListHandleMessage(CNetDisplayList* list, ulong wParam, long lParam) {
@@ -743,21 +743,21 @@ internal partial class Module1
         return 1L;
     }
 
-    internal static unsafe bool StringsAreEqual(ATL.cj* first, char* second) {
-        // Equality means a zero result from ajyv.
-        return ajyv(first, second) == 0;
+    internal static unsafe bool StringsAreEqual(ATL.CStringT* first, char* second) {
+        // Equality means a zero result from Compare.
+        return Compare(first, second) == 0;
     }
 
     internal static unsafe void ResetArrayK2(OpaqueRecordAyk* array) {
-        abif(array, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static unsafe void ResetArrayT(OpaqueRecordBxt* array) {
-        abik(array, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static unsafe void* DeleteColSpecAdv(ColSpecAdv* spec, uint flags) {
-        akfr(spec);
+        DestroyColSpecAdv(spec);
         // Same flag rule as DeleteColumnSpec: bit 0 frees the storage as well.
         if ((flags & 1u) != 0u) {
             delete((void*)spec);
@@ -778,33 +778,33 @@ internal partial class Module1
     }
 
     internal static unsafe CBrush* WrapBrushHandle(HBRUSH__* brush) {
-        return (CBrush*)akfi((void*)brush);
+        return (CBrush*)FromHandle((void*)brush);
     }
 
     internal static unsafe CWnd* WindowFromPointWrapped(tagPOINT point) {
-        return ajzz(WindowFromPoint(point));
+        return FromHandle(WindowFromPoint(point));
     }
 
     internal static unsafe void OnWndNewWindowNoOp(CWnd* wnd, CWnd* newWnd) {
-        ajzb(wnd);
+        Default(wnd);
     }
 
     internal static unsafe uint GetWndSessionResult(CWnd* wnd) {
-        return (uint)ajzb(wnd);
+        return (uint)Default(wnd);
     }
 
     internal static unsafe AFX_MSGMAP* GetPushMenuBtnMessageMap(PushMenuBtn* button) {
-        return abla();
+        return PushMenuBtnGetThisMessageMap();
     }
 
     internal static unsafe void PushMenuBtnPreSubclass(PushMenuBtn* button) {
-        // The style change is applied before akga runs on the button.
-        akap((CWnd*)button, 0u, 11u, 0u);
-        akga((CWnd*)button);
+        // The style change is applied before ButtonPreSubclassWindow runs on the button.
+        ModifyStyle((CWnd*)button, 0u, 11u, 0u);
+        ButtonPreSubclassWindow((CWnd*)button);
     }
 
     internal static unsafe void OnPushMenuBtnNewWindow(PushMenuBtn* button, CWnd* newWnd) {
-        ajzb((CWnd*)button);
+        Default((CWnd*)button);
     }
 
     internal static unsafe int WideToMultiByteChecked(sbyte* multiByte, char* wide, uint count) {
@@ -835,23 +835,23 @@ internal partial class Module1
     }
 
     internal static unsafe int CreateFontObject(CFont* font, tagLOGFONTW* logFont) {
-        return akdu((CGdiObject*)font, (void*)CreateFontIndirectW(logFont));
+        return Attach((CGdiObject*)font, (void*)CreateFontIndirectW(logFont));
     }
 
     internal static unsafe CWnd* GetFocusWrapped() {
-        return ajzz(GetFocus());
+        return FromHandle(GetFocus());
     }
 
     internal static unsafe void OnWndKeyNoOp(CWnd* wnd, uint character, uint repeatCount, uint flags) {
-        ajzb(wnd);
+        Default(wnd);
     }
 
     internal static unsafe int OnWndMouseWheel(CWnd* wnd, uint flags, short delta, CPoint point) {
-        return (int)ajzb(wnd);
+        return (int)Default(wnd);
     }
 
     internal static unsafe AFX_MSGMAP* GetFFListCtrlMessageMap(FFListCtrl* list) {
-        return abow();
+        return FFListCtrlGetThisMessageMap();
     }
 
     internal static unsafe int FFListCtrlEraseBkgnd(FFListCtrl* list, CDC* dc) {
@@ -859,7 +859,7 @@ internal partial class Module1
     }
 
     internal static unsafe AFX_MSGMAP* GetQuickListMessageMap(CQuickList* list) {
-        return abpl();
+        return CQuickListGetThisMessageMap();
     }
 
     internal static unsafe void QuickListSetEditMode(CQuickList* list, bool edit) {
@@ -890,38 +890,38 @@ internal partial class Module1
         // uint.MaxValue serves as the "no colour" value, and the fill is skipped so the background
         // stays as drawn.
         if (color != uint.MaxValue) {
-            akaz(dc, rect, color);
+            FillSolidRect(dc, rect, color);
         }
     }
 
     internal static unsafe void QuickListRedrawErase2(CQuickList* list, int topItem, int bottomItem, int column, int erase) {
         // The four redraw variants differ only in the mode argument (0 to 3) passed through to
-        // abqv.
-        abqv(list, topItem, bottomItem, column, 2, erase);
+        // QuickListRedraw.
+        QuickListRedraw(list, topItem, bottomItem, column, 2, erase);
     }
 
     internal static unsafe void QuickListRedrawErase1(CQuickList* list, int topItem, int bottomItem, int column, int erase) {
-        abqv(list, topItem, bottomItem, column, 1, erase);
+        QuickListRedraw(list, topItem, bottomItem, column, 1, erase);
     }
 
     internal static unsafe void QuickListRedrawEraseRange(CQuickList* list, int topItem, int bottomItem, int column, int erase) {
-        abqv(list, topItem, bottomItem, column, 0, erase);
+        QuickListRedraw(list, topItem, bottomItem, column, 0, erase);
     }
 
     internal static unsafe void QuickListRedrawErase3(CQuickList* list, int topItem, int bottomItem, int column, int erase) {
-        abqv(list, topItem, bottomItem, column, 3, erase);
+        QuickListRedraw(list, topItem, bottomItem, column, 3, erase);
     }
 
     internal static unsafe int QuickListMouseWheel(CQuickList* list, uint flags, short delta, CPoint point) {
-        return (int)ajzb((CWnd*)list);
+        return (int)Default((CWnd*)list);
     }
 
     internal static unsafe void QuickListHScroll(CQuickList* list, uint scrollCode, uint position, CScrollBar* scrollBar) {
-        akgk((CWnd*)list, scrollCode, position, scrollBar);
+        OnHScroll((CWnd*)list, scrollCode, position, scrollBar);
     }
 
     internal static unsafe void QuickListVScroll(CQuickList* list, uint scrollCode, uint position, CScrollBar* scrollBar) {
-        akgj((CWnd*)list, scrollCode, position, scrollBar);
+        OnVScroll((CWnd*)list, scrollCode, position, scrollBar);
     }
 
     internal static unsafe void QuickListSetCancel(CQuickList* list, bool cancel) {

@@ -19,7 +19,7 @@ internal unsafe partial class Module1
     }
 
     // The delete that runs when a constructor throws.
-    internal static void xys(void* block) {
+    internal static void DeleteOnConstructorThrow(void* block) {
         delete(block);
     }
 

@@ -99,11 +99,11 @@ internal sealed class CArchiveException : Exception {
 
 namespace ATL {
     // A string whose data is a block from @new that the string owns.
-    internal unsafe struct et {
+    internal unsafe struct CSimpleStringT {
         internal char* m_pszData;
     }
 
-    internal struct cj { internal et Base; }
+    internal struct CStringT { internal CSimpleStringT Base; }
 
     internal struct CTime {
         internal long m_time;
@@ -116,10 +116,10 @@ namespace ATL {
 
 namespace std {
     // A vector: its first element, one past its last element, and the end of its storage.
-    internal unsafe struct ahc {
-        internal SUPPLICANT_INFO_t* _Myfirst;
-        internal SUPPLICANT_INFO_t* _Mylast;
-        internal SUPPLICANT_INFO_t* _Myend;
+    internal unsafe struct vector<T> where T : unmanaged {
+        internal T* _Myfirst;
+        internal T* _Mylast;
+        internal T* _Myend;
     }
 
     internal unsafe struct ahe {
@@ -176,11 +176,11 @@ internal unsafe partial class Module1
         return moduleInstance;
     }
 
-    internal static long ajzb(CWnd* wnd) {
+    internal static long Default(CWnd* wnd) {
         return 0L;
     }
 
-    internal static CWnd* ajzz(HWND__* hwnd) {
+    internal static CWnd* FromHandle(HWND__* hwnd) {
         CWnd* wnd = (CWnd*)Wrapper((long)hwnd, sizeof(CWnd));
         if (wnd != null) {
             wnd->m_hWnd = hwnd;
@@ -188,10 +188,10 @@ internal unsafe partial class Module1
         return wnd;
     }
 
-    internal static CWnd* ajyx(CWnd* wnd, int id) {
+    internal static CWnd* GetDlgItem(CWnd* wnd, int id) {
         for (HWND__* child = GetWindow(wnd->m_hWnd, 5u); child != null; child = GetWindow(child, 2u)) {
             if (Window(child).Id == id) {
-                return ajzz(child);
+                return FromHandle(child);
             }
         }
         return null;
@@ -204,90 +204,90 @@ internal unsafe partial class Module1
         return window.Style != before;
     }
 
-    internal static int ajyz(CWnd* wnd, int enable) {
-        int wasDisabled = akbr(wnd) == 0 ? 1 : 0;
+    internal static int EnableWindow(CWnd* wnd, int enable) {
+        int wasDisabled = IsWindowEnabled(wnd) == 0 ? 1 : 0;
         SetStyle(wnd, enable != 0 ? WS_DISABLED : 0u, enable != 0 ? 0u : WS_DISABLED);
         return wasDisabled;
     }
 
-    internal static int akbr(CWnd* wnd) {
+    internal static int IsWindowEnabled(CWnd* wnd) {
         return (Window(wnd->m_hWnd).Style & WS_DISABLED) == 0u ? 1 : 0;
     }
 
-    internal static int ajyy(CWnd* wnd, int showCommand) {
+    internal static int ShowWindow(CWnd* wnd, int showCommand) {
         int wasVisible = (Window(wnd->m_hWnd).Style & WS_VISIBLE) != 0u ? 1 : 0;
         SetStyle(wnd, showCommand != 0 ? 0u : WS_VISIBLE, showCommand != 0 ? WS_VISIBLE : 0u);
         return wasVisible;
     }
 
-    internal static int akap(CWnd* wnd, uint remove, uint add, uint flags) {
+    internal static int ModifyStyle(CWnd* wnd, uint remove, uint add, uint flags) {
         return SetStyle(wnd, remove, add) ? 1 : 0;
     }
 
-    internal static void akjg(CWnd* wnd, int firstId, int lastId, int checkId) {
+    internal static void CheckRadioButton(CWnd* wnd, int firstId, int lastId, int checkId) {
         for (int id = firstId; id <= lastId; id++) {
-            CWnd* control = ajyx(wnd, id);
+            CWnd* control = GetDlgItem(wnd, id);
             if (control != null) {
                 Window(control->m_hWnd).Check = id == checkId ? 1 : 0;
             }
         }
     }
 
-    internal static void akbs(CWnd* wnd) {
+    internal static void PreSubclassWindow(CWnd* wnd) {
     }
 
-    internal static void akga(CWnd* wnd) {
+    internal static void ButtonPreSubclassWindow(CWnd* wnd) {
     }
 
-    internal static void akgb(CWnd* wnd, CWnd* other) {
-        ajzb(wnd);
+    internal static void OnKillFocus(CWnd* wnd, CWnd* other) {
+        Default(wnd);
     }
 
-    internal static void akgj(CWnd* wnd, uint code, uint position, CScrollBar* scrollBar) {
-        ajzb(wnd);
+    internal static void OnVScroll(CWnd* wnd, uint code, uint position, CScrollBar* scrollBar) {
+        Default(wnd);
     }
 
-    internal static void akgk(CWnd* wnd, uint code, uint position, CScrollBar* scrollBar) {
-        ajzb(wnd);
+    internal static void OnHScroll(CWnd* wnd, uint code, uint position, CScrollBar* scrollBar) {
+        Default(wnd);
     }
 
-    internal static long akfb(CWnd* wnd, uint message, ulong wParam, long lParam) {
+    internal static long WindowProc(CWnd* wnd, uint message, ulong wParam, long lParam) {
         // DefWindowProc: nothing here handles a message, so its result is 0.
         return 0L;
     }
 
-    internal static int akiw(CWnd* wnd) {
+    internal static int OnInitDialog(CWnd* wnd) {
         return 1;
     }
 
-    internal static void ajzj(CDialog* dialog) {
+    internal static void OnCancel(CDialog* dialog) {
         dialog->m_nModalResult = 2;
         if (dialog->Base.m_hWnd != null) {
-            ajyy((CWnd*)dialog, 0);
+            ShowWindow((CWnd*)dialog, 0);
         }
     }
 
-    internal static int akeh(CPropertyPage* page) {
+    internal static int OnSetActive(CPropertyPage* page) {
         page->m_bFirstSetActive = 0;
         return 1;
     }
 
-    internal static void akcd(CPropertySheet* sheet, int stacked) {
+    internal static void EnableStackedTabs(CPropertySheet* sheet, int stacked) {
         sheet->m_bStacked = stacked;
     }
 
-    internal static void akhw(CListBox* list) {
+    internal static void ResetContent(CListBox* list) {
         Window(list->Base.m_hWnd).Items.Clear();
     }
 
-    internal static int aali(CListCtrl* list, uint mask, int item, char* text, uint state, uint stateMask, int image, long data) {
+    internal static int InsertItem(CListCtrl* list, uint mask, int item, char* text, uint state, uint stateMask, int image, long data) {
         List<HostItem> items = Window(list->Base.m_hWnd).Items;
         int index = Math.Max(0, Math.Min(item, items.Count));
         items.Insert(index, new HostItem { Text = Text(text), Data = data });
         return index;
     }
 
-    internal static int akin(CListCtrl* list, int item, int subItem, uint mask, long text, int image, uint state, uint stateMask, long data) {
+    internal static int SetItem(CListCtrl* list, int item, int subItem, uint mask, long text, int image, uint state, uint stateMask, long data) {
         List<HostItem> items = Window(list->Base.m_hWnd).Items;
         if (item < 0 || item >= items.Count) {
             return 0;
@@ -298,7 +298,7 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static int akiz(CTreeCtrl* tree, _TREEITEM* item, uint mask, long text, int image, int selectedImage, uint state, uint stateMask, long data) {
+    internal static int SetItem(CTreeCtrl* tree, _TREEITEM* item, uint mask, long text, int image, int selectedImage, uint state, uint stateMask, long data) {
         if (item == null) {
             return 0;
         }
@@ -308,11 +308,11 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static void akaz(CDC* dc, tagRECT* rect, uint color) {
+    internal static void FillSolidRect(CDC* dc, tagRECT* rect, uint color) {
         gdiObjects[(long)dc->m_hDC].BkColor = color;
     }
 
-    internal static int akdu(CGdiObject* gdiObject, void* handle) {
+    internal static int Attach(CGdiObject* gdiObject, void* handle) {
         if (handle == null) {
             return 0;
         }
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static CGdiObject* akfi(void* handle) {
+    internal static CGdiObject* FromHandle(void* handle) {
         CGdiObject* wrapper = (CGdiObject*)Wrapper((long)handle, sizeof(CGdiObject));
         if (wrapper != null) {
             wrapper->m_hObject = handle;
@@ -328,7 +328,7 @@ internal unsafe partial class Module1
         return wrapper;
     }
 
-    internal static int akbn(CMenu* menu, HMENU__* handle) {
+    internal static int Attach(CMenu* menu, HMENU__* handle) {
         if (handle == null) {
             return 0;
         }
@@ -336,7 +336,7 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static uint akdg(CArchive* archive, void* buffer, uint count) {
+    internal static uint Read(CArchive* archive, void* buffer, uint count) {
         uint copied = (uint)Math.Min(count, archive->m_lpBufMax - archive->m_lpBufCur);
         Buffer.MemoryCopy(archive->m_lpBufCur, buffer, copied, copied);
         archive->m_lpBufCur += copied;
@@ -354,27 +354,27 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void akcp(CWordArray* array, long newSize, long growBy) {
+    internal static void SetSize(CWordArray* array, long newSize, long growBy) {
         SetArraySize((CPtrArray*)array, newSize, growBy);
     }
 
-    internal static void akji(CPtrArray* array, long newSize, long growBy) {
+    internal static void SetSize(CPtrArray* array, long newSize, long growBy) {
         SetArraySize(array, newSize, growBy);
     }
 
-    internal static void akfh(CByteArray* array) {
+    internal static void DestroyByteArray(CByteArray* array) {
         SetArraySize((CPtrArray*)array, 0L, -1L);
     }
 
-    internal static int ajyv(ATL.cj* text, char* other) {
+    internal static int Compare(ATL.CStringT* text, char* other) {
         return Math.Sign(string.CompareOrdinal(Text(text->Base.m_pszData), Text(other)));
     }
 
-    internal static char* ajyb(ATL.et* text) {
+    internal static char* GetString(ATL.CSimpleStringT* text) {
         return text->m_pszData;
     }
 
-    internal static void ajyj(ATL.et* text) {
+    internal static void Empty(ATL.CSimpleStringT* text) {
         delete(text->m_pszData);
         text->m_pszData = (char*)@new(2ul);
         *text->m_pszData = '\0';

@@ -13,7 +13,7 @@ public unsafe class CoreTests
 
     [Fact]
     public void SlotsHoldTheirTargetsUntilFreed() {
-        awp channelSlot;
+        gcroot<IpcChannel> channelSlot;
         AllocPtrHandle(&channelSlot);
         Assert.Null(Target(channelSlot.m_handle));
         IpcChannel channel = new IpcChannel();
@@ -24,7 +24,7 @@ public unsafe class CoreTests
         FreePtrHandle(&channelSlot);
         Assert.Equal(0L, channelSlot.m_handle);
 
-        fz serverSlot;
+        gcroot<WLRemoting.IServerAppObject> serverSlot;
         AllocServerAppHandle(&serverSlot);
         Assert.Null(GetServerAppHandleTarget(&serverSlot));
         WLRemoting.ServerAppObject server = new WLRemoting.ServerAppObject();
@@ -34,7 +34,7 @@ public unsafe class CoreTests
         FreeServerAppHandle(&serverSlot);
         Assert.Equal(0L, serverSlot.m_handle);
 
-        awq adapterSlot;
+        gcroot<WLRemoting.IAdapterObject> adapterSlot;
         AllocAdapterHandle(&adapterSlot);
         Assert.Null(GetAdapterHandleTargetChecked(&adapterSlot));
         WLRemoting.AdapterObject adapter = new WLRemoting.AdapterObject();
@@ -44,7 +44,7 @@ public unsafe class CoreTests
         FreeAdapterHandle(&adapterSlot);
         Assert.Equal(0L, adapterSlot.m_handle);
 
-        awr eventSlot;
+        gcroot<RemoteEventHandler> eventSlot;
         AllocEventHandlerHandle(&eventSlot);
         RemoteEventHandler handler = new RemoteEventHandler();
         SetEventHandlerHandleTarget(&eventSlot, handler);
@@ -56,9 +56,9 @@ public unsafe class CoreTests
 
     [Fact]
     public void SlotGetThrowsOnATargetOfAnotherType() {
-        fz* serverSlot = stackalloc fz[1];
-        awq* adapterSlot = stackalloc awq[1];
-        awr* eventSlot = stackalloc awr[1];
+        gcroot<WLRemoting.IServerAppObject>* serverSlot = stackalloc gcroot<WLRemoting.IServerAppObject>[1];
+        gcroot<WLRemoting.IAdapterObject>* adapterSlot = stackalloc gcroot<WLRemoting.IAdapterObject>[1];
+        gcroot<RemoteEventHandler>* eventSlot = stackalloc gcroot<RemoteEventHandler>[1];
         AllocServerAppHandle(serverSlot);
         AllocAdapterHandle(adapterSlot);
         AllocEventHandlerHandle(eventSlot);
@@ -130,8 +130,8 @@ public unsafe class CoreTests
         Assert.Equal(60L, InitTimeSpanFromTicks(&span, 60L)->m_timeSpan);
     }
 
-    private static ATL.cj Text(string value) {
-        return new ATL.cj { Base = new ATL.et { m_pszData = (char*)Marshal.StringToHGlobalUni(value) } };
+    private static ATL.CStringT Text(string value) {
+        return new ATL.CStringT { Base = new ATL.CSimpleStringT { m_pszData = (char*)Marshal.StringToHGlobalUni(value) } };
     }
 
     [Fact]
@@ -181,7 +181,7 @@ public unsafe class CoreTests
         Check(() => PtrArrayRemoveAll(array));
 
         SUPPLICANT_INFO_t* records = stackalloc SUPPLICANT_INFO_t[2];
-        std.ahc list = new std.ahc { _Myfirst = records, _Mylast = records + 2, _Myend = records + 2 };
+        std.vector<SUPPLICANT_INFO_t> list = new std.vector<SUPPLICANT_INFO_t> { _Myfirst = records, _Mylast = records + 2, _Myend = records + 2 };
         ClearSupplicantList(&list);
         Assert.True(list._Mylast == list._Myfirst);
 
@@ -194,7 +194,7 @@ public unsafe class CoreTests
     [Fact]
     public void SupplicantRecordsAre32BytesApart() {
         SUPPLICANT_INFO_t* records = stackalloc SUPPLICANT_INFO_t[4];
-        std.ahc list = new std.ahc { _Myfirst = records, _Mylast = records + 4 };
+        std.vector<SUPPLICANT_INFO_t> list = new std.vector<SUPPLICANT_INFO_t> { _Myfirst = records, _Mylast = records + 4 };
         Assert.True(GetSupplicantInfoAt(&list, 3ul) == (byte*)records + 96);
     }
 
@@ -238,7 +238,7 @@ public unsafe class CoreTests
             Assert.Equal(0, WideToMultiByteChecked(buffer, wide, 0u));
             Assert.Equal(0, WideToMultiByteChecked(buffer, wide, 2u));
         }
-        ATL.cj first = Text("profile"), same = Text("profile"), other = Text("profiles");
+        ATL.CStringT first = Text("profile"), same = Text("profile"), other = Text("profiles");
         Assert.True(StringsAreEqual(&first, same.Base.m_pszData));
         Assert.False(StringsAreEqual(&first, other.Base.m_pszData));
         Assert.True(StringsEqual(&first, &same));
@@ -286,7 +286,7 @@ public unsafe class CoreTests
     [Fact]
     public void EachGetterGivesItsOwnLastingRecord() {
         MethodInfo[] getters = typeof(Module1).GetMethods(BindingFlags.Static | BindingFlags.NonPublic)
-            .Where(m => m.Name.EndsWith("MessageMap") || m.Name.Contains("RuntimeClass")).ToArray();
+            .Where(m => m.Name.EndsWith("MessageMap") && !m.Name.EndsWith("GetThisMessageMap") || m.Name.Contains("RuntimeClass")).ToArray();
         Assert.Equal(100, getters.Length);
         Dictionary<string, long> records = getters.ToDictionary(m => m.Name, m => {
             object[] arguments = new object[m.GetParameters().Length];

@@ -17,7 +17,7 @@ internal static unsafe class Host
     }
 
     internal static HostWindow Control(HWND__* dialog, int id) {
-        return Module1.Window(Module1.ajyx(Module1.ajzz(dialog), id)->m_hWnd);
+        return Module1.Window(Module1.GetDlgItem(Module1.FromHandle(dialog), id)->m_hWnd);
     }
 
     internal static bool Enabled(HWND__* dialog, int id) {

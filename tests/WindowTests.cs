@@ -151,7 +151,7 @@ public unsafe class WindowTests
     public void ActionAndContainerDialogs() {
         foreach ((string layout, int id) in new[] { ("MapDriveActDlg", 4282), ("ShareActDlg", 4394), ("ContainerMainDlg", 4274) }) {
             ActContDlg dialog = new ActContDlg { Base = new CDialog { Base = new CWnd { m_hWnd = Host.Dialog(layout) } } };
-            ajyz(ajyx(&dialog.Base.Base, id), 0);
+            EnableWindow(GetDlgItem(&dialog.Base.Base, id), 0);
             if (id == 4282) {
                 MapDriveActDlgSetCheckedOn((MapDriveActDlg*)&dialog);
             } else if (id == 4394) {
