@@ -2,11 +2,11 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    internal static void ActContDlgCleanup(ActContDlg* a)
+    internal static void ActContDlgCleanup(ActContDlg* dialog)
     {
     }
 
-    internal static void ActContDlgDispose(ActContDlg* a)
+    internal static void ActContDlgDispose(ActContDlg* dialog)
     {
     }
 
@@ -15,11 +15,11 @@ internal unsafe partial class Module1
         return addq();
     }
 
-    internal static void ActDlgDoDataExchange(ActDlg* a, CDataExchange* pDX)
+    internal static void ActDlgDoDataExchange(ActDlg* dialog, CDataExchange* pDX)
     {
     }
 
-    internal static AFX_MSGMAP* ActDlgMessageMap(ActDlg* a)
+    internal static AFX_MSGMAP* ActDlgMessageMap(ActDlg* dialog)
     {
         return ActDlgGetThisMessageMap();
     }
@@ -29,11 +29,11 @@ internal unsafe partial class Module1
         return addq();
     }
 
-    internal static void ContDlgDoDataExchange(ContDlg* a, CDataExchange* pDX)
+    internal static void ContDlgDoDataExchange(ContDlg* dialog, CDataExchange* pDX)
     {
     }
 
-    internal static AFX_MSGMAP* ContDlgMessageMap(ContDlg* a)
+    internal static AFX_MSGMAP* ContDlgMessageMap(ContDlg* dialog)
     {
         return ContDlgGetThisMessageMap();
     }
@@ -43,11 +43,11 @@ internal unsafe partial class Module1
         return adeh();
     }
 
-    internal static void IntrinsicActDlgDoDataExchange(IntrinsicActDlg* a, CDataExchange* pDX)
+    internal static void IntrinsicActDlgDoDataExchange(IntrinsicActDlg* dialog, CDataExchange* pDX)
     {
     }
 
-    internal static AFX_MSGMAP* IntrinsicActDlgMessageMap(IntrinsicActDlg* a)
+    internal static AFX_MSGMAP* IntrinsicActDlgMessageMap(IntrinsicActDlg* dialog)
     {
         return IntrinsicActDlgGetThisMessageMap();
     }
@@ -57,44 +57,44 @@ internal unsafe partial class Module1
         return adeh();
     }
 
-    internal static AFX_MSGMAP* VpnActDlgMessageMap(VpnActDlg* a)
+    internal static AFX_MSGMAP* VpnActDlgMessageMap(VpnActDlg* dialog)
     {
         return VpnActDlgGetThisMessageMap();
     }
 
-    internal static void VpnActDlgRefreshA(VpnActDlg* a)
+    internal static void VpnActDlgRefreshA(VpnActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void VpnActDlgRefreshB(VpnActDlg* a)
+    internal static void VpnActDlgRefreshB(VpnActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void VpnActDlgRefreshC(VpnActDlg* a)
+    internal static void VpnActDlgRefreshC(VpnActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void VpnActDlgRefreshD(VpnActDlg* a)
+    internal static void VpnActDlgRefreshD(VpnActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void VpnActDlgRefreshE(VpnActDlg* a)
+    internal static void VpnActDlgRefreshE(VpnActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void VpnActDlgRefreshF(VpnActDlg* a)
+    internal static void VpnActDlgRefreshF(VpnActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void VpnActDlgRefreshG(VpnActDlg* a)
+    internal static void VpnActDlgRefreshG(VpnActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
     internal static CRuntimeClass* VpnActDlgRuntimeClass()
@@ -102,24 +102,24 @@ internal unsafe partial class Module1
         return adeh();
     }
 
-    internal static AFX_MSGMAP* HotspotActDlgMessageMap(HotspotActDlg* a)
+    internal static AFX_MSGMAP* HotspotActDlgMessageMap(HotspotActDlg* dialog)
     {
         return HotspotActDlgGetThisMessageMap();
     }
 
-    internal static void HotspotActDlgRefreshA(HotspotActDlg* a)
+    internal static void HotspotActDlgRefreshA(HotspotActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void HotspotActDlgRefreshB(HotspotActDlg* a)
+    internal static void HotspotActDlgRefreshB(HotspotActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void HotspotActDlgRefreshC(HotspotActDlg* a)
+    internal static void HotspotActDlgRefreshC(HotspotActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
     internal static CRuntimeClass* HotspotActDlgRuntimeClass()
@@ -127,19 +127,19 @@ internal unsafe partial class Module1
         return adeh();
     }
 
-    internal static AFX_MSGMAP* PrinterActDlgMessageMap(PrinterActDlg* a)
+    internal static AFX_MSGMAP* PrinterActDlgMessageMap(PrinterActDlg* dialog)
     {
         return PrinterActDlgGetThisMessageMap();
     }
 
-    internal static void PrinterActDlgRefreshA(PrinterActDlg* a)
+    internal static void PrinterActDlgRefreshA(PrinterActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void PrinterActDlgRefreshB(PrinterActDlg* a)
+    internal static void PrinterActDlgRefreshB(PrinterActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
     internal static CRuntimeClass* PrinterActDlgRuntimeClass()
@@ -147,24 +147,24 @@ internal unsafe partial class Module1
         return adeh();
     }
 
-    internal static AFX_MSGMAP* ScriptActDlgMessageMap(ScriptActDlg* a)
+    internal static AFX_MSGMAP* ScriptActDlgMessageMap(ScriptActDlg* dialog)
     {
         return ScriptActDlgGetThisMessageMap();
     }
 
-    internal static void ScriptActDlgEnable(ScriptActDlg* a)
+    internal static void ScriptActDlgEnable(ScriptActDlg* dialog)
     {
-        ScriptActDlgEnableControls(a, 1);
+        ScriptActDlgEnableControls(dialog, 1);
     }
 
-    internal static void ScriptActDlgDisable(ScriptActDlg* a)
+    internal static void ScriptActDlgDisable(ScriptActDlg* dialog)
     {
-        ScriptActDlgEnableControls(a, 0);
+        ScriptActDlgEnableControls(dialog, 0);
     }
 
-    internal static void ScriptActDlgRefresh(ScriptActDlg* a)
+    internal static void ScriptActDlgRefresh(ScriptActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
     internal static CRuntimeClass* ScriptActDlgRuntimeClass()
@@ -172,24 +172,24 @@ internal unsafe partial class Module1
         return adeh();
     }
 
-    internal static AFX_MSGMAP* MapDriveActDlgMessageMap(MapDriveActDlg* a)
+    internal static AFX_MSGMAP* MapDriveActDlgMessageMap(MapDriveActDlg* dialog)
     {
         return MapDriveActDlgGetThisMessageMap();
     }
 
-    internal static void MapDriveActDlgSetCheckedOn(MapDriveActDlg* a)
+    internal static void MapDriveActDlgEnableItem(MapDriveActDlg* dialog)
     {
-        EnableWindow(GetDlgItem((CWnd*)a, 4282), 1);
+        EnableWindow(GetDlgItem((CWnd*)dialog, 4282), 1);
     }
 
-    internal static void MapDriveActDlgRefreshA(MapDriveActDlg* a)
+    internal static void MapDriveActDlgRefreshA(MapDriveActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void MapDriveActDlgRefreshB(MapDriveActDlg* a)
+    internal static void MapDriveActDlgRefreshB(MapDriveActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
     internal static CRuntimeClass* MapDriveActDlgRuntimeClass()
@@ -197,7 +197,7 @@ internal unsafe partial class Module1
         return ajzc();
     }
 
-    internal static AFX_MSGMAP* CreateMappingsDlgMessageMap(CreateMappingsDlg* a)
+    internal static AFX_MSGMAP* CreateMappingsDlgMessageMap(CreateMappingsDlg* dialog)
     {
         return CreateMappingsDlgGetThisMessageMap();
     }
@@ -207,34 +207,34 @@ internal unsafe partial class Module1
         return adeh();
     }
 
-    internal static AFX_MSGMAP* ShareActDlgMessageMap(ShareActDlg* a)
+    internal static AFX_MSGMAP* ShareActDlgMessageMap(ShareActDlg* dialog)
     {
         return ShareActDlgGetThisMessageMap();
     }
 
-    internal static void ShareActDlgSetCheckedOn(ShareActDlg* a)
+    internal static void ShareActDlgEnableItem(ShareActDlg* dialog)
     {
-        EnableWindow(GetDlgItem((CWnd*)a, 4394), 1);
+        EnableWindow(GetDlgItem((CWnd*)dialog, 4394), 1);
     }
 
-    internal static void ShareActDlgRefreshA(ShareActDlg* a)
+    internal static void ShareActDlgRefreshA(ShareActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void ShareActDlgRefreshB(ShareActDlg* a)
+    internal static void ShareActDlgRefreshB(ShareActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void ShareActDlgRefreshC(ShareActDlg* a)
+    internal static void ShareActDlgRefreshC(ShareActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
-    internal static void ShareActDlgRefreshD(ShareActDlg* a)
+    internal static void ShareActDlgRefreshD(ShareActDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
     internal static CRuntimeClass* ShareActDlgRuntimeClass()
@@ -242,19 +242,19 @@ internal unsafe partial class Module1
         return ajzc();
     }
 
-    internal static AFX_MSGMAP* CreateSharesDlgMessageMap(CreateSharesDlg* a)
+    internal static AFX_MSGMAP* CreateSharesDlgMessageMap(CreateSharesDlg* dialog)
     {
         return CreateSharesDlgGetThisMessageMap();
     }
 
-    internal static void CreateSharesDlgInvalidate(CreateSharesDlg* a)
+    internal static void CreateSharesDlgPreSubclass(CreateSharesDlg* dialog)
     {
-        PreSubclassWindow((CWnd*)a);
+        PreSubclassWindow((CWnd*)dialog);
     }
 
-    internal static void CreateSharesDlgRefresh(CreateSharesDlg* a)
+    internal static void CreateSharesDlgRefresh(CreateSharesDlg* dialog)
     {
-        adlm(a);
+        adlm(dialog);
     }
 
     internal static CRuntimeClass* CreateSharesDlgRuntimeClass()
@@ -262,29 +262,29 @@ internal unsafe partial class Module1
         return adet();
     }
 
-    internal static AFX_MSGMAP* ContainerMainDlgMessageMap(ContainerMainDlg* a)
+    internal static AFX_MSGMAP* ContainerMainDlgMessageMap(ContainerMainDlg* dialog)
     {
         return ContainerMainDlgGetThisMessageMap();
     }
 
-    internal static void ContainerMainDlgSetCheckedOn(ContainerMainDlg* a)
+    internal static void ContainerMainDlgEnableItem(ContainerMainDlg* dialog)
     {
-        EnableWindow(GetDlgItem((CWnd*)a, 4274), 1);
+        EnableWindow(GetDlgItem((CWnd*)dialog, 4274), 1);
     }
 
-    internal static void ContainerMainDlgSetEnabledOn(ContainerMainDlg* a)
+    internal static void ContainerMainDlgSetEnabledOn(ContainerMainDlg* dialog)
     {
-        ContainerMainDlgEnableControls(a, 1);
+        ContainerMainDlgEnableControls(dialog, 1);
     }
 
-    internal static void ContainerMainDlgSetEnabledOff(ContainerMainDlg* a)
+    internal static void ContainerMainDlgSetEnabledOff(ContainerMainDlg* dialog)
     {
-        ContainerMainDlgEnableControls(a, 0);
+        ContainerMainDlgEnableControls(dialog, 0);
     }
 
-    internal static void ContainerMainDlgRefresh(ContainerMainDlg* a)
+    internal static void ContainerMainDlgRefresh(ContainerMainDlg* dialog)
     {
-        ActContDlgSetModified((ActContDlg*)a, 1);
+        ActContDlgSetModified((ActContDlg*)dialog, 1);
     }
 
     /// <summary>
@@ -294,16 +294,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool StringsEqual(ATL.CStringT* str1, ATL.CStringT* str2)
     {
-        int a;
-        if (Compare(str1, GetString((ATL.CSimpleStringT*)str2)) == 0)
-        {
-            a = 0;
-        }
-        else
-        {
-            a = 1;
-        }
-        return a == 0;
+        return Compare(str1, GetString((ATL.CSimpleStringT*)str2)) == 0;
     }
 
     internal static void RegisterAtexitAdpd()
@@ -312,9 +303,9 @@ internal unsafe partial class Module1
         _atexit_m((delegate*<void>)(&adpd));
     }
 
-    internal static void CheckListBoxReset(CCheckListBox* a)
+    internal static void CheckListBoxReset(CCheckListBox* list)
     {
-        ResetContent((CListBox*)a);
+        ResetContent((CListBox*)list);
     }
 
     internal static CRuntimeClass* CCheckListBoxRuntimeClass()
@@ -322,7 +313,7 @@ internal unsafe partial class Module1
         return ajzc();
     }
 
-    internal static AFX_MSGMAP* CMOptionsMessageMap(CMOptions* a)
+    internal static AFX_MSGMAP* CMOptionsMessageMap(CMOptions* options)
     {
         return CMOptionsGetThisMessageMap();
     }
@@ -330,10 +321,10 @@ internal unsafe partial class Module1
     /// <summary>
     /// BaseDlgOnInitDialog runs before adpu. The result is always 1, whatever they do.
     /// </summary>
-    internal static int CMOptionsInitialize(CMOptions* a)
+    internal static int CMOptionsInitialize(CMOptions* options)
     {
-        BaseDlgOnInitDialog((CBaseDlg*)a);
-        adpu(a);
+        BaseDlgOnInitDialog((CBaseDlg*)options);
+        adpu(options);
         return 1;
     }
 
@@ -347,130 +338,129 @@ internal unsafe partial class Module1
         _atexit_m((delegate*<void>)(&adtk));
     }
 
-    internal static void WindowPopupMenuInit(CWnd* a, CMenu* pPopupMenu, uint nIndex, int bSysMenu)
+    internal static void WindowPopupMenuInit(CWnd* wnd, CMenu* pPopupMenu, uint nIndex, int bSysMenu)
     {
-        Default(a);
+        Default(wnd);
     }
 
     /// <summary>
     /// Mask 4 is the list-view item param flag, so only the item's param is set, to dwData. The
     /// other fields are passed as zero.
     /// </summary>
-    internal static int InsertListItemData(CListCtrl* a, int nItem, ulong dwData)
+    internal static int InsertListItemData(CListCtrl* list, int nItem, ulong dwData)
     {
-        return SetItem(a, nItem, 0, 4u, 0L, 0, 0u, 0u, (long)dwData);
+        return SetItem(list, nItem, 0, 4u, 0L, 0, 0u, 0u, (long)dwData);
     }
 
     /// <summary>
-    /// Always returns 1, whatever b and c are, and never writes through c.
+    /// Always returns 1, whatever lCount and lpPrevCount are, and never writes through lpPrevCount.
     /// </summary>
-    internal static int SyncObjectWait(CSyncObject* a, int b, int* c)
+    internal static int SyncObjectUnlock(CSyncObject* syncObject, int lCount, int* lpPrevCount)
     {
         return 1;
     }
 
-    internal static void ConnMgmtDataBaseReset(ConnMgmtDataBase* a)
+    internal static void ConnMgmtDataBaseReset(ConnMgmtDataBase* data)
     {
     }
 
-    internal static void ConnMgmtDataBaseLoad(ConnMgmtDataBase* a)
+    internal static void ConnMgmtDataBaseLoad(ConnMgmtDataBase* data)
     {
     }
 
-    internal static void ConnMgmtDataBaseSave(ConnMgmtDataBase* a)
+    internal static void ConnMgmtDataBaseSave(ConnMgmtDataBase* data)
     {
     }
 
-    internal static void ConnMgmtDataBaseSetConnected(ConnMgmtDataBase* a, int bConnect)
+    internal static void ConnMgmtDataBaseSetConnected(ConnMgmtDataBase* data, int bConnect)
     {
     }
 
     /// <summary>
     /// Always returns -1, and GetId below always returns 0. Callers get these fixed values
-    /// regardless of a.
+    /// regardless of data.
     /// </summary>
-    internal static int ConnMgmtDataBaseGetStatus(ConnMgmtDataBase* a)
+    internal static int ConnMgmtDataBaseGetStatus(ConnMgmtDataBase* data)
     {
         return -1;
     }
 
-    internal static ulong ConnMgmtDataBaseGetId(ConnMgmtDataBase* a)
+    internal static ulong ConnMgmtDataBaseGetId(ConnMgmtDataBase* data)
     {
         return 0ul;
     }
 
-    internal static void ConnMgmtDataBaseSetFlags(ConnMgmtDataBase* a, int bSet, int bNotify)
+    internal static void ConnMgmtDataBaseSetFlags(ConnMgmtDataBase* data, int bSet, int bNotify)
     {
     }
 
-    internal static void ConnMgmtDataBaseLoadList(ConnMgmtDataBase* a, CStringList* pList)
+    internal static void ConnMgmtDataBaseLoadList(ConnMgmtDataBase* data, CStringList* pList)
     {
     }
 
-    internal static void ConnMgmtDataBaseApplyOptions(ConnMgmtDataBase* a, WLRemoting.CMOptionsInfo pOptions)
+    internal static void ConnMgmtDataBaseApplyOptions(ConnMgmtDataBase* data, WLRemoting.CMOptionsInfo pOptions)
     {
     }
 
-    internal static AFX_MSGMAP* ConnMgmtPageMessageMap(ConnMgmtPage* a)
+    internal static AFX_MSGMAP* ConnMgmtPageMessageMap(ConnMgmtPage* page)
     {
         return ConnMgmtPageGetThisMessageMap();
     }
 
-    internal static int ConnMgmtPageQueryState(ConnMgmtPage* a)
+    internal static int ConnMgmtPageOnSetActive(ConnMgmtPage* page)
     {
-        return OnSetActive((CPropertyPage*)a);
+        return OnSetActive((CPropertyPage*)page);
     }
 
     /// <summary>
-    /// advr runs only on enable, after ConnMgmtPageEnableControls(a, 1). Disabling only calls ConnMgmtPageEnableControls(a, 0).
+    /// advr runs only on enable, after ConnMgmtPageEnableControls(page, 1). Disabling only calls ConnMgmtPageEnableControls(page, 0).
     /// </summary>
-    internal static void ConnMgmtPageSetEnabled(ConnMgmtPage* a, int bEnable)
+    internal static void ConnMgmtPageSetEnabled(ConnMgmtPage* page, int bEnable)
     {
         if (bEnable != 0)
         {
-            ConnMgmtPageEnableControls(a, 1);
-            advr(a);
+            ConnMgmtPageEnableControls(page, 1);
+            advr(page);
         }
         else
         {
-            ConnMgmtPageEnableControls(a, 0);
+            ConnMgmtPageEnableControls(page, 0);
         }
     }
 
-    internal static ConnRuleInfo* ConnMgmtPageGetSelectedRule(ConnMgmtPage* a)
+    internal static ConnRuleInfo* ConnMgmtPageGetSelectedRule(ConnMgmtPage* page)
     {
-        int b = ConnMgmtPageGetSelectedIndex(a);
-        return ConnMgmtPageGetRule(a, b);
+        return ConnMgmtPageGetRule(page, ConnMgmtPageGetSelectedIndex(page));
     }
 
-    internal static void ConnMgmtPageRefreshA(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshA(ConnMgmtPage* page)
     {
-        ConnMgmtPageRefreshB(a);
+        ConnMgmtPageRefreshB(page);
     }
 
-    internal static void ConnMgmtPageRefreshB(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshB(ConnMgmtPage* page)
     {
-        adwd(a);
+        adwd(page);
     }
 
-    internal static void ConnMgmtPageRefreshC(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshC(ConnMgmtPage* page)
     {
-        adwe(a);
+        adwe(page);
     }
 
-    internal static void ConnMgmtPageRefreshD(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshD(ConnMgmtPage* page)
     {
-        adwf(a, 0);
+        adwf(page, 0);
     }
 
-    internal static void ConnMgmtPageRefreshE(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshE(ConnMgmtPage* page)
     {
-        adwg(a);
+        adwg(page);
     }
 
-    internal static void ConnMgmtPageRefreshF(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshF(ConnMgmtPage* page)
     {
-        adwh(a);
+        adwh(page);
     }
 
     /// <summary>
@@ -478,77 +468,77 @@ internal unsafe partial class Module1
     /// itself maps to -1, later entries move down by one, and earlier ones keep their index. For
     /// example, with iSelIndex 2: index 2 gives -1, 5 gives 4, and 1 stays 1.
     /// </summary>
-    internal static int ConnMgmtPageAdjustIndex(ConnMgmtPage* a, int iIndex, int iSelIndex)
+    internal static int ConnMgmtPageAdjustIndex(ConnMgmtPage* page, int iIndex, int iSelIndex)
     {
-        int b = iIndex;
+        int adjusted = iIndex;
         if (iIndex == iSelIndex)
         {
-            b = -1;
+            adjusted = -1;
         }
         else if (iIndex > iSelIndex)
         {
-            b = iIndex - 1;
+            adjusted = iIndex - 1;
         }
-        return b;
+        return adjusted;
     }
 
     /// <summary>
     /// The notification result is always 0, after the refresh.
     /// </summary>
-    internal static void ConnMgmtPageOnNotify(ConnMgmtPage* a, tagNMHDR* pNMHDR, long* pResult)
+    internal static void ConnMgmtPageOnNotify(ConnMgmtPage* page, tagNMHDR* pNMHDR, long* pResult)
     {
-        adwf(a, 0);
+        adwf(page, 0);
         *pResult = 0L;
     }
 
-    internal static void ConnMgmtPageApplyChanges(ConnMgmtPage* a)
+    internal static void ConnMgmtPageApplyChanges(ConnMgmtPage* page)
     {
-        WlPropPageOnOK((WlPropPage*)a);
-        adwv(a);
+        WlPropPageOnOK((WlPropPage*)page);
+        adwv(page);
     }
 
-    internal static void ConnMgmtPageUpdateA(ConnMgmtPage* a)
+    internal static void ConnMgmtPageUpdateA(ConnMgmtPage* page)
     {
-        ConnMgmtPageUpdate(a);
+        ConnMgmtPageUpdate(page);
     }
 
-    internal static void ConnMgmtPageUpdateB(ConnMgmtPage* a)
+    internal static void ConnMgmtPageUpdateB(ConnMgmtPage* page)
     {
-        ConnMgmtPageUpdate(a);
+        ConnMgmtPageUpdate(page);
     }
 
-    internal static void ConnMgmtPageClear(ConnMgmtPage* a)
+    internal static void ConnMgmtPageClear(ConnMgmtPage* page)
     {
     }
 
-    internal static void ConnMgmtPageRefreshG(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshG(ConnMgmtPage* page)
     {
-        adwe(a);
+        adwe(page);
     }
 
-    internal static void ConnMgmtPageRefreshH(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshH(ConnMgmtPage* page)
     {
-        adwh(a);
+        adwh(page);
     }
 
-    internal static void ConnMgmtPageRefreshI(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshI(ConnMgmtPage* page)
     {
-        adwf(a, 0);
+        adwf(page, 0);
     }
 
-    internal static void ConnMgmtPageRefreshJ(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshJ(ConnMgmtPage* page)
     {
-        adwg(a);
+        adwg(page);
     }
 
-    internal static void ConnMgmtPageRefreshK(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshK(ConnMgmtPage* page)
     {
-        adwi(a);
+        adwi(page);
     }
 
-    internal static void ConnMgmtPageRefreshL(ConnMgmtPage* a)
+    internal static void ConnMgmtPageRefreshL(ConnMgmtPage* page)
     {
-        adxk(a);
+        adxk(page);
     }
 
     internal static void RegisterAtexitAdyz()
@@ -561,7 +551,7 @@ internal unsafe partial class Module1
         return ajzc();
     }
 
-    internal static AFX_MSGMAP* CGenericListDlgMessageMap(CGenericListDlg* a)
+    internal static AFX_MSGMAP* CGenericListDlgMessageMap(CGenericListDlg* dialog)
     {
         return CGenericListDlgGetThisMessageMap();
     }
@@ -571,7 +561,7 @@ internal unsafe partial class Module1
         return ajzc();
     }
 
-    internal static AFX_MSGMAP* CSimpleEditDlgMessageMap(CSimpleEditDlg* a)
+    internal static AFX_MSGMAP* CSimpleEditDlgMessageMap(CSimpleEditDlg* dialog)
     {
         return CSimpleEditDlgGetThisMessageMap();
     }
@@ -579,29 +569,29 @@ internal unsafe partial class Module1
     /// <summary>
     /// Always returns 1 after SimpleEditDlgOnInitDialog.
     /// </summary>
-    internal static int CSSIDEditDlgInitialize(CSSIDEditDlg* a)
+    internal static int CSSIDEditDlgInitialize(CSSIDEditDlg* dialog)
     {
-        SimpleEditDlgOnInitDialog((CSimpleEditDlg*)a);
+        SimpleEditDlgOnInitDialog((CSimpleEditDlg*)dialog);
         return 1;
     }
 
-    internal static void CSSIDEditDlgDismiss(CSSIDEditDlg* a)
+    internal static void CSSIDEditDlgDismiss(CSSIDEditDlg* dialog)
     {
-        OnCancel((CDialog*)a);
+        OnCancel((CDialog*)dialog);
     }
 
-    internal static AFX_MSGMAP* CScriptListDlgMessageMap(CScriptListDlg* a)
+    internal static AFX_MSGMAP* CScriptListDlgMessageMap(CScriptListDlg* dialog)
     {
         return CScriptListDlgGetThisMessageMap();
     }
 
-    internal static void CScriptListDlgReset(CScriptListDlg* a)
+    internal static void CScriptListDlgReset(CScriptListDlg* dialog)
     {
     }
 
-    internal static void CScriptListDlgDismiss(CScriptListDlg* a)
+    internal static void CScriptListDlgDismiss(CScriptListDlg* dialog)
     {
-        OnCancel((CDialog*)a);
+        OnCancel((CDialog*)dialog);
     }
 
     internal static void RegisterAtexitAecq()
@@ -614,24 +604,24 @@ internal unsafe partial class Module1
         return ajzc();
     }
 
-    internal static AFX_MSGMAP* NewRuleDlgMessageMap(NewRuleDlg* a)
+    internal static AFX_MSGMAP* NewRuleDlgMessageMap(NewRuleDlg* dialog)
     {
         return NewRuleDlgGetThisMessageMap();
     }
 
-    internal static void NewRuleDlgEnableOn(NewRuleDlg* a)
+    internal static void NewRuleDlgEnableOn(NewRuleDlg* dialog)
     {
-        NewRuleDlgEnableControls(a, 1);
+        NewRuleDlgEnableControls(dialog, 1);
     }
 
-    internal static void NewRuleDlgEnableOff(NewRuleDlg* a)
+    internal static void NewRuleDlgEnableOff(NewRuleDlg* dialog)
     {
-        NewRuleDlgEnableControls(a, 0);
+        NewRuleDlgEnableControls(dialog, 0);
     }
 
-    internal static void RectSetBounds(CRect* a, int x1, int y1, int x2, int y2)
+    internal static void RectSetBounds(CRect* rect, int x1, int y1, int x2, int y2)
     {
-        SetRect((tagRECT*)a, x1, y1, x2, y2);
+        SetRect((tagRECT*)rect, x1, y1, x2, y2);
     }
 
     internal static void RegisterAtexitAefs()
@@ -642,28 +632,28 @@ internal unsafe partial class Module1
     /// <summary>
     /// Mask 4 is the tree-view item param flag, so only hItem's param changes, to dwData.
     /// </summary>
-    internal static int TreeItemSetData(CTreeCtrl* a, _TREEITEM* hItem, ulong dwData)
+    internal static int TreeItemSetData(CTreeCtrl* tree, _TREEITEM* hItem, ulong dwData)
     {
-        return SetItem(a, hItem, 4u, 0L, 0, 0, 0u, 0u, (long)dwData);
+        return SetItem(tree, hItem, 4u, 0L, 0, 0, 0u, 0u, (long)dwData);
     }
 
-    internal static void ProfTreeCtrlRefreshA(ProfTreeCtrl* a)
-    {
-    }
-
-    internal static void ProfTreeCtrlRefreshB(ProfTreeCtrl* a)
+    internal static void ProfTreeCtrlRefreshA(ProfTreeCtrl* tree)
     {
     }
 
-    internal static void ProfTreeCtrlRefreshC(ProfTreeCtrl* a)
+    internal static void ProfTreeCtrlRefreshB(ProfTreeCtrl* tree)
     {
     }
 
-    internal static void ProfTreeCtrlRefreshD(ProfTreeCtrl* a)
+    internal static void ProfTreeCtrlRefreshC(ProfTreeCtrl* tree)
     {
     }
 
-    internal static void ProfTreeCtrlRefreshE(ProfTreeCtrl* a)
+    internal static void ProfTreeCtrlRefreshD(ProfTreeCtrl* tree)
+    {
+    }
+
+    internal static void ProfTreeCtrlRefreshE(ProfTreeCtrl* tree)
     {
     }
 
@@ -672,67 +662,64 @@ internal unsafe partial class Module1
         return ajzc();
     }
 
-    internal static AFX_MSGMAP* ProfilesDlgMessageMap(ProfilesDlg* a)
+    internal static AFX_MSGMAP* ProfilesDlgMessageMap(ProfilesDlg* dialog)
     {
         return ProfilesDlgGetThisMessageMap();
     }
 
-    internal static void ProfilesDlgOnNotifyA(ProfilesDlg* a, tagNMHDR* pNMHDR, long* pResult)
+    internal static void ProfilesDlgOnNotifyA(ProfilesDlg* dialog, tagNMHDR* pNMHDR, long* pResult)
     {
-        aehj(a, 0);
+        aehj(dialog, 0);
         *pResult = 0L;
     }
 
     /// <summary>
     /// Collapses aehw to 0 or 1, whereas OnNotifyC and OnNotifyD store its raw value.
     /// </summary>
-    internal static void ProfilesDlgOnNotifyB(ProfilesDlg* a, tagNMHDR* pNMHDR, long* pResult)
+    internal static void ProfilesDlgOnNotifyB(ProfilesDlg* dialog, tagNMHDR* pNMHDR, long* pResult)
     {
-        long* b = pResult;
-        long c;
-        if (aehw(a) == 0)
+        if (aehw(dialog) == 0)
         {
-            c = 0L;
+            *pResult = 0L;
         }
         else
         {
-            c = 1L;
+            *pResult = 1L;
         }
-        *b = c;
     }
 
     /// <summary>
     /// Passes only the 4096 flag, so this touches control 4293 alone.
     /// </summary>
-    internal static void ProfilesDlgSetButtonsEnabled(ProfilesDlg* a, int bEnable)
+    internal static void ProfilesDlgSetButtonsEnabled(ProfilesDlg* dialog, int bEnable)
     {
-        ProfilesDlgSetFlaggedButtons(a, bEnable, 4096u);
+        ProfilesDlgSetFlaggedButtons(dialog, bEnable, 4096u);
     }
 
-    internal static void ProfilesDlgOnNotifyC(ProfilesDlg* a, tagNMHDR* pNMHDR, long* pResult)
+    internal static void ProfilesDlgOnNotifyC(ProfilesDlg* dialog, tagNMHDR* pNMHDR, long* pResult)
     {
-        *pResult = aehw(a);
+        *pResult = aehw(dialog);
     }
 
-    internal static void ProfilesDlgOnNotifyD(ProfilesDlg* a, tagNMHDR* pNMHDR, long* pResult)
+    internal static void ProfilesDlgOnNotifyD(ProfilesDlg* dialog, tagNMHDR* pNMHDR, long* pResult)
     {
-        *pResult = aehw(a);
+        *pResult = aehw(dialog);
     }
 
     /// <summary>
     /// The result is cleared before aeic runs, so the notification reports 0 even if aeic does not
     /// return normally.
     /// </summary>
-    internal static void ProfilesDlgOnNotifyE(ProfilesDlg* a, tagNMHDR* pNMHDR, long* pResult)
+    internal static void ProfilesDlgOnNotifyE(ProfilesDlg* dialog, tagNMHDR* pNMHDR, long* pResult)
     {
         *pResult = 0L;
-        aeic(a);
+        aeic(dialog);
     }
 
-    internal static void ProfilesDlgOnNotifyF(ProfilesDlg* a, tagNMHDR* pNMHDR, long* pResult)
+    internal static void ProfilesDlgOnNotifyF(ProfilesDlg* dialog, tagNMHDR* pNMHDR, long* pResult)
     {
         *pResult = 0L;
-        aeic(a);
+        aeic(dialog);
     }
 
     /// <summary>
@@ -740,27 +727,27 @@ internal unsafe partial class Module1
     /// set applies bEnable to each matching control, and bits outside the five known values have no
     /// effect.
     /// </summary>
-    internal static void ProfilesDlgSetFlaggedButtons(ProfilesDlg* a, int bEnable, uint nFlags)
+    internal static void ProfilesDlgSetFlaggedButtons(ProfilesDlg* dialog, int bEnable, uint nFlags)
     {
         if ((nFlags & 1u) != 0u)
         {
-            EnableWindow(GetDlgItem((CWnd*)a, 4195), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)dialog, 4195), bEnable);
         }
         if ((nFlags & 16u) != 0u)
         {
-            EnableWindow(GetDlgItem((CWnd*)a, 4197), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)dialog, 4197), bEnable);
         }
         if ((nFlags & 256u) != 0u)
         {
-            EnableWindow(GetDlgItem((CWnd*)a, 4295), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)dialog, 4295), bEnable);
         }
         if ((nFlags & 65536u) != 0u)
         {
-            EnableWindow(GetDlgItem((CWnd*)a, 4292), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)dialog, 4292), bEnable);
         }
         if ((nFlags & 4096u) != 0u)
         {
-            EnableWindow(GetDlgItem((CWnd*)a, 4293), bEnable);
+            EnableWindow(GetDlgItem((CWnd*)dialog, 4293), bEnable);
         }
     }
 
@@ -769,63 +756,63 @@ internal unsafe partial class Module1
     /// set wins and later bits are ignored. If none of these bits is set, the result is 0. Note
     /// that 65536 is tested before 4096, unlike the numeric order.
     /// </summary>
-    internal static int ProfilesDlgGetFlaggedButton(ProfilesDlg* a, uint nFlag)
+    internal static int ProfilesDlgGetFlaggedButton(ProfilesDlg* dialog, uint nFlag)
     {
-        int b = 0;
+        int enabled = 0;
         if ((nFlag & 1u) != 0u)
         {
-            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4195));
+            enabled = IsWindowEnabled(GetDlgItem((CWnd*)dialog, 4195));
         }
         else if ((nFlag & 16u) != 0u)
         {
-            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4197));
+            enabled = IsWindowEnabled(GetDlgItem((CWnd*)dialog, 4197));
         }
         else if ((nFlag & 256u) != 0u)
         {
-            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4295));
+            enabled = IsWindowEnabled(GetDlgItem((CWnd*)dialog, 4295));
         }
         else if ((nFlag & 65536u) != 0u)
         {
-            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4292));
+            enabled = IsWindowEnabled(GetDlgItem((CWnd*)dialog, 4292));
         }
         else if ((nFlag & 4096u) != 0u)
         {
-            b = IsWindowEnabled(GetDlgItem((CWnd*)a, 4293));
+            enabled = IsWindowEnabled(GetDlgItem((CWnd*)dialog, 4293));
         }
-        return b;
+        return enabled;
     }
 
-    internal static void ProfilesDlgRefreshA(ProfilesDlg* a)
+    internal static void ProfilesDlgRefreshA(ProfilesDlg* dialog)
     {
-        aehk(a);
+        aehk(dialog);
     }
 
-    internal static void ProfilesDlgRefreshB(ProfilesDlg* a)
+    internal static void ProfilesDlgRefreshB(ProfilesDlg* dialog)
     {
-        aehm(a);
+        aehm(dialog);
     }
 
-    internal static void ProfilesDlgRefreshC(ProfilesDlg* a)
+    internal static void ProfilesDlgRefreshC(ProfilesDlg* dialog)
     {
-        aehl(a);
+        aehl(dialog);
     }
 
-    internal static void ProfilesDlgRefreshD(ProfilesDlg* a)
+    internal static void ProfilesDlgRefreshD(ProfilesDlg* dialog)
     {
-        aeho(a);
+        aeho(dialog);
     }
 
-    internal static void ProfilesDlgRefreshE(ProfilesDlg* a)
+    internal static void ProfilesDlgRefreshE(ProfilesDlg* dialog)
     {
-        aehv(a);
+        aehv(dialog);
     }
 
-    internal static void ProfilesDlgRefreshF(ProfilesDlg* a)
+    internal static void ProfilesDlgRefreshF(ProfilesDlg* dialog)
     {
-        aehn(a);
+        aehn(dialog);
     }
 
-    internal static AFX_MSGMAP* ProfTreeCtrlMessageMap(ProfTreeCtrl* a)
+    internal static AFX_MSGMAP* ProfTreeCtrlMessageMap(ProfTreeCtrl* tree)
     {
         return ProfTreeCtrlGetThisMessageMap();
     }
@@ -833,59 +820,59 @@ internal unsafe partial class Module1
     /// <summary>
     /// Order: ShowWindow with 5, then aeiv, then aejd.
     /// </summary>
-    internal static void ProfTreeCtrlSetup(ProfTreeCtrl* a)
+    internal static void ProfTreeCtrlSetup(ProfTreeCtrl* tree)
     {
-        ShowWindow((CWnd*)a, 5);
-        aeiv(a);
-        aejd(a);
+        ShowWindow((CWnd*)tree, 5);
+        aeiv(tree);
+        aejd(tree);
     }
 
-    internal static AFX_MSGMAP* ActTreeCtrlMessageMap(ActTreeCtrl* a)
+    internal static AFX_MSGMAP* ActTreeCtrlMessageMap(ActTreeCtrl* tree)
     {
         return ActTreeCtrlGetThisMessageMap();
     }
 
     /// <summary>
-    /// Success and failure are turned into 0 and -1. b starts at -1 and ~(-1) is 0, so the result
+    /// Success and failure are turned into 0 and -1: the result
     /// is 0 when ProfTreeCtrlOnCreate succeeds and -1 when it returns -1. Any other value ProfTreeCtrlOnCreate returns is not
     /// passed through.
     /// </summary>
-    internal static int ActTreeCtrlOnCreate(ActTreeCtrl* a, tagCREATESTRUCTW* lpCreateStruct)
+    internal static int ActTreeCtrlOnCreate(ActTreeCtrl* tree, tagCREATESTRUCTW* lpCreateStruct)
     {
-        int b = -1;
-        if (ProfTreeCtrlOnCreate((ProfTreeCtrl*)a, lpCreateStruct) != -1)
+        int result = -1;
+        if (ProfTreeCtrlOnCreate((ProfTreeCtrl*)tree, lpCreateStruct) != -1)
         {
-            b = ~b;
+            result = 0;
         }
-        return b;
+        return result;
     }
 
-    internal static int ActTreeCtrlGetStatus(ActTreeCtrl* a)
+    internal static int ActTreeCtrlGetStatus(ActTreeCtrl* tree)
     {
-        return ProfTreeCtrlGetStatus((ProfTreeCtrl*)a);
+        return ProfTreeCtrlGetStatus((ProfTreeCtrl*)tree);
     }
 
-    internal static void ActTreeCtrlReset(ActTreeCtrl* a)
+    internal static void ActTreeCtrlReset(ActTreeCtrl* tree)
     {
-        ProfTreeCtrlReset((ProfTreeCtrl*)a);
+        ProfTreeCtrlReset((ProfTreeCtrl*)tree);
     }
 
-    internal static void ActTreeCtrlOnSetFocus(ActTreeCtrl* a, CWnd* pNewWnd)
+    internal static void ActTreeCtrlOnSetFocus(ActTreeCtrl* tree, CWnd* pNewWnd)
     {
-        Default((CWnd*)a);
+        Default((CWnd*)tree);
     }
 
-    internal static void ActTreeCtrlOnKillFocus(ActTreeCtrl* a, CWnd* pOldWnd)
+    internal static void ActTreeCtrlOnKillFocus(ActTreeCtrl* tree, CWnd* pOldWnd)
     {
-        OnKillFocus((CWnd*)a, pOldWnd);
+        OnKillFocus((CWnd*)tree, pOldWnd);
     }
 
-    internal static _TREEITEM* ActTreeCtrlInsertItem(ActTreeCtrl* a, ActDBInfo* pInfo)
+    internal static _TREEITEM* ActTreeCtrlInsertItem(ActTreeCtrl* tree, ActDBInfo* pInfo)
     {
-        return ActTreeCtrlAddItem(a, pInfo);
+        return ActTreeCtrlAddItem(tree, pInfo);
     }
 
-    internal static AFX_MSGMAP* ContTreeCtrlMessageMap(ContTreeCtrl* a)
+    internal static AFX_MSGMAP* ContTreeCtrlMessageMap(ContTreeCtrl* tree)
     {
         return ContTreeCtrlGetThisMessageMap();
     }
@@ -894,34 +881,34 @@ internal unsafe partial class Module1
     /// Same mapping as in ActTreeCtrlOnCreate. The result is 0 unless ProfTreeCtrlOnCreate returns -1, in which
     /// case it is -1.
     /// </summary>
-    internal static int ContTreeCtrlOnCreate(ContTreeCtrl* a, tagCREATESTRUCTW* lpCreateStruct)
+    internal static int ContTreeCtrlOnCreate(ContTreeCtrl* tree, tagCREATESTRUCTW* lpCreateStruct)
     {
-        int b = -1;
-        if (ProfTreeCtrlOnCreate((ProfTreeCtrl*)a, lpCreateStruct) != -1)
+        int result = -1;
+        if (ProfTreeCtrlOnCreate((ProfTreeCtrl*)tree, lpCreateStruct) != -1)
         {
-            b = ~b;
+            result = 0;
         }
-        return b;
+        return result;
     }
 
-    internal static int ContTreeCtrlGetStatus(ContTreeCtrl* a)
+    internal static int ContTreeCtrlGetStatus(ContTreeCtrl* tree)
     {
-        return ProfTreeCtrlGetStatus((ProfTreeCtrl*)a);
+        return ProfTreeCtrlGetStatus((ProfTreeCtrl*)tree);
     }
 
-    internal static void ContTreeCtrlReset(ContTreeCtrl* a)
+    internal static void ContTreeCtrlReset(ContTreeCtrl* tree)
     {
-        ProfTreeCtrlReset((ProfTreeCtrl*)a);
+        ProfTreeCtrlReset((ProfTreeCtrl*)tree);
     }
 
-    internal static void ContTreeCtrlOnSetFocus(ContTreeCtrl* a, CWnd* pNewWnd)
+    internal static void ContTreeCtrlOnSetFocus(ContTreeCtrl* tree, CWnd* pNewWnd)
     {
-        Default((CWnd*)a);
+        Default((CWnd*)tree);
     }
 
-    internal static void ContTreeCtrlOnKillFocus(ContTreeCtrl* a, CWnd* pOldWnd)
+    internal static void ContTreeCtrlOnKillFocus(ContTreeCtrl* tree, CWnd* pOldWnd)
     {
-        OnKillFocus((CWnd*)a, pOldWnd);
+        OnKillFocus((CWnd*)tree, pOldWnd);
     }
 
     internal static void RegisterAtexitAemz()
@@ -934,25 +921,25 @@ internal unsafe partial class Module1
         return akjc();
     }
 
-    internal static AFX_MSGMAP* ProfileWizardBtnMessageMap(ProfileWizardBtn* a)
+    internal static AFX_MSGMAP* ProfileWizardBtnMessageMap(ProfileWizardBtn* button)
     {
         return ProfileWizardBtnGetThisMessageMap();
     }
 
-    internal static void ProfileWizardBtnInitialize(ProfileWizardBtn* a)
+    internal static void ProfileWizardBtnInitialize(ProfileWizardBtn* button)
     {
-        ModifyStyle((CWnd*)a, 0u, 12u, 0u);
-        ButtonPreSubclassWindow((CWnd*)a);
+        ModifyStyle((CWnd*)button, 0u, 12u, 0u);
+        ButtonPreSubclassWindow((CWnd*)button);
     }
 
     /// <summary>
     /// Clears the first 8 bytes of the CTime as one 64-bit zero and returns the same pointer so
     /// calls can be chained.
     /// </summary>
-    internal static ATL.CTime* CTimeSetZero(ATL.CTime* a)
+    internal static ATL.CTime* CTimeSetZero(ATL.CTime* time)
     {
-        *(long*)a = 0L;
-        return a;
+        *(long*)time = 0L;
+        return time;
     }
 
     internal static void RegisterAtexitAepa()
@@ -965,11 +952,11 @@ internal unsafe partial class Module1
         return ajzc();
     }
 
-    internal static void CRuleCounterDlgDoDataExchange(CRuleCounterDlg* a, CDataExchange* pDX)
+    internal static void CRuleCounterDlgDoDataExchange(CRuleCounterDlg* dialog, CDataExchange* pDX)
     {
     }
 
-    internal static AFX_MSGMAP* CRuleCounterDlgMessageMap(CRuleCounterDlg* a)
+    internal static AFX_MSGMAP* CRuleCounterDlgMessageMap(CRuleCounterDlg* dialog)
     {
         return CRuleCounterDlgGetThisMessageMap();
     }
@@ -984,22 +971,22 @@ internal unsafe partial class Module1
     /// is 0.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ImageListIconIsNull(CComCtlWrapper.ImageList_GetIcon_Type* a)
+    internal static bool ImageListIconIsNull(CComCtlWrapper.ImageList_GetIcon_Type* function)
     {
-        return *(long*)a == 0L;
+        return *(long*)function == 0L;
     }
 
-    internal static AFX_MSGMAP* CImageComboBoxMessageMap(CImageComboBox* a)
+    internal static AFX_MSGMAP* CImageComboBoxMessageMap(CImageComboBox* combo)
     {
         return CImageComboBoxGetThisMessageMap();
     }
 
-    internal static AFX_MSGMAP* CImageListBoxMessageMap(CImageListBox* a)
+    internal static AFX_MSGMAP* CImageListBoxMessageMap(CImageListBox* list)
     {
         return CImageListBoxGetThisMessageMap();
     }
 
-    internal static AFX_MSGMAP* CAutoCompletionComboBoxMessageMap(CAutoCompletionComboBox* a)
+    internal static AFX_MSGMAP* CAutoCompletionComboBoxMessageMap(CAutoCompletionComboBox* combo)
     {
         return CAutoCompletionComboBoxGetThisMessageMap();
     }
@@ -1009,40 +996,39 @@ internal unsafe partial class Module1
         _atexit_m((delegate*<void>)(&aete));
     }
 
-    internal static AFX_MSGMAP* ActionComboMessageMap(ActionCombo* a)
+    internal static AFX_MSGMAP* ActionComboMessageMap(ActionCombo* combo)
     {
         return ActionComboGetThisMessageMap();
     }
 
-    internal static void ActionComboReset(ActionCombo* a)
+    internal static void ActionComboReset(ActionCombo* combo)
     {
-        ActionComboResetContent(a);
+        ActionComboResetContent(combo);
     }
 
     /// <summary>
     /// Visits attribute values 0 through 11, twelve in all, passing 0 for each. The do-while runs
     /// its body before testing, so value 0 is always visited.
     /// </summary>
-    internal static void ActionComboFillAttributes(ActionCombo* a)
+    internal static void ActionComboFillAttributes(ActionCombo* combo)
     {
-        int b = 0;
+        int attribute = 0;
         do
         {
-            ActionComboAddAttribute(a, (tagACTION_ATTRIBUTE)b, 0);
-            int num = b + 1;
-            b = num;
+            ActionComboAddAttribute(combo, (tagACTION_ATTRIBUTE)attribute, 0);
+            attribute++;
         }
-        while (b < 12);
+        while (attribute < 12);
     }
 
     /// <summary>
     /// PreSubclassWindow runs first, then aetw, then aetq.
     /// </summary>
-    internal static void ActionComboInitialize(ActionCombo* a)
+    internal static void ActionComboInitialize(ActionCombo* combo)
     {
-        PreSubclassWindow((CWnd*)a);
-        aetw(a);
-        aetq(a);
+        PreSubclassWindow((CWnd*)combo);
+        aetw(combo);
+        aetq(combo);
     }
 
     internal static void RegisterAtexitAevj()
@@ -1055,12 +1041,12 @@ internal unsafe partial class Module1
         return agjm();
     }
 
-    internal static AFX_MSGMAP* ActionPageMessageMap(ActionPage* a)
+    internal static AFX_MSGMAP* ActionPageMessageMap(ActionPage* page)
     {
         return ActionPageGetThisMessageMap();
     }
 
-    internal static ActDlg* ActionPageGetOwner(ActionPage* a)
+    internal static ActDlg* ActionPageGetOwner(ActionPage* page)
     {
         return null;
     }
@@ -1070,29 +1056,28 @@ internal unsafe partial class Module1
     /// 4457..4458 only if the chosen control exists. The follow-up call, ActionPageDisableControls or ActionPageEnableControls, runs either
     /// way.
     /// </summary>
-    internal static void ActionPageSetEnabled(ActionPage* a, int bEnable)
+    internal static void ActionPageSetEnabled(ActionPage* page, int bEnable)
     {
-        int c;
+        int checkId;
         if (bEnable == 0)
         {
-            c = 4457;
+            checkId = 4457;
         }
         else
         {
-            c = 4458;
+            checkId = 4458;
         }
-        int b = c;
-        if (GetDlgItem((CWnd*)a, b) != null)
+        if (GetDlgItem((CWnd*)page, checkId) != null)
         {
-            CheckRadioButton((CWnd*)a, 4457, 4458, b);
+            CheckRadioButton((CWnd*)page, 4457, 4458, checkId);
         }
         if (bEnable == 0)
         {
-            ActionPageDisableControls(a);
+            ActionPageDisableControls(page);
         }
         else
         {
-            ActionPageEnableControls(a);
+            ActionPageEnableControls(page);
         }
     }
 
@@ -1106,7 +1091,7 @@ internal unsafe partial class Module1
         return agjm();
     }
 
-    internal static AFX_MSGMAP* ChooseProfilePageBaseMessageMap(ChooseProfilePageBase* a)
+    internal static AFX_MSGMAP* ChooseProfilePageBaseMessageMap(ChooseProfilePageBase* page)
     {
         return ChooseProfilePageBaseGetThisMessageMap();
     }
@@ -1115,11 +1100,11 @@ internal unsafe partial class Module1
     /// The base result is captured first, then aeyw runs. The value returned is the base's,
     /// whatever aeyw does.
     /// </summary>
-    internal static int ChooseProfilePageBaseOnNext(ChooseProfilePageBase* a)
+    internal static int ChooseProfilePageBaseOnNext(ChooseProfilePageBase* page)
     {
-        int b = WizardPageOnWizardNext((WizardPage*)a);
-        aeyw(a);
-        return b;
+        int result = WizardPageOnWizardNext((WizardPage*)page);
+        aeyw(page);
+        return result;
     }
 
     internal static CRuntimeClass* ChooseProfilePageRuntimeClass()
@@ -1127,24 +1112,24 @@ internal unsafe partial class Module1
         return aeym();
     }
 
-    internal static void ChooseProfilePageDoDataExchange(ChooseProfilePage* a, CDataExchange* pDX)
+    internal static void ChooseProfilePageDoDataExchange(ChooseProfilePage* page, CDataExchange* pDX)
     {
-        ChooseProfilePageBaseDoDataExchange((ChooseProfilePageBase*)a, pDX);
+        ChooseProfilePageBaseDoDataExchange((ChooseProfilePageBase*)page, pDX);
     }
 
-    internal static AFX_MSGMAP* ChooseProfilePageMessageMap(ChooseProfilePage* a)
+    internal static AFX_MSGMAP* ChooseProfilePageMessageMap(ChooseProfilePage* page)
     {
         return ChooseProfilePageGetThisMessageMap();
     }
 
-    internal static int ChooseProfilePageOnSetActive(ChooseProfilePage* a)
+    internal static int ChooseProfilePageOnSetActive(ChooseProfilePage* page)
     {
-        return ChooseProfilePageBaseOnSetActive((ChooseProfilePageBase*)a);
+        return ChooseProfilePageBaseOnSetActive((ChooseProfilePageBase*)page);
     }
 
-    internal static int ChooseProfilePageOnNext(ChooseProfilePage* a)
+    internal static int ChooseProfilePageOnNext(ChooseProfilePage* page)
     {
-        return ChooseProfilePageBaseOnNext((ChooseProfilePageBase*)a);
+        return ChooseProfilePageBaseOnNext((ChooseProfilePageBase*)page);
     }
 
     internal static CRuntimeClass* ChooseEditProfilePageRuntimeClass()
@@ -1152,12 +1137,12 @@ internal unsafe partial class Module1
         return aeym();
     }
 
-    internal static void ChooseEditProfilePageDoDataExchange(ChooseEditProfilePage* a, CDataExchange* pDX)
+    internal static void ChooseEditProfilePageDoDataExchange(ChooseEditProfilePage* page, CDataExchange* pDX)
     {
-        ChooseProfilePageBaseDoDataExchange((ChooseProfilePageBase*)a, pDX);
+        ChooseProfilePageBaseDoDataExchange((ChooseProfilePageBase*)page, pDX);
     }
 
-    internal static AFX_MSGMAP* ChooseEditProfilePageMessageMap(ChooseEditProfilePage* a)
+    internal static AFX_MSGMAP* ChooseEditProfilePageMessageMap(ChooseEditProfilePage* page)
     {
         return ChooseEditProfilePageGetThisMessageMap();
     }
@@ -1166,15 +1151,15 @@ internal unsafe partial class Module1
     /// Always reports 1 and ignores the ChooseProfilePageBaseOnSetActive result. ChooseProfilePageOnSetActive, by contrast,
     /// passes that result through.
     /// </summary>
-    internal static int ChooseEditProfilePageOnSetActive(ChooseEditProfilePage* a)
+    internal static int ChooseEditProfilePageOnSetActive(ChooseEditProfilePage* page)
     {
-        ChooseProfilePageBaseOnSetActive((ChooseProfilePageBase*)a);
+        ChooseProfilePageBaseOnSetActive((ChooseProfilePageBase*)page);
         return 1;
     }
 
-    internal static int ChooseEditProfilePageOnNext(ChooseEditProfilePage* a)
+    internal static int ChooseEditProfilePageOnNext(ChooseEditProfilePage* page)
     {
-        return ChooseProfilePageBaseOnNext((ChooseProfilePageBase*)a);
+        return ChooseProfilePageBaseOnNext((ChooseProfilePageBase*)page);
     }
 
     internal static CRuntimeClass* ChooseRemoveProfilePageRuntimeClass()
@@ -1182,12 +1167,12 @@ internal unsafe partial class Module1
         return aeym();
     }
 
-    internal static void ChooseRemoveProfilePageDoDataExchange(ChooseRemoveProfilePage* a, CDataExchange* pDX)
+    internal static void ChooseRemoveProfilePageDoDataExchange(ChooseRemoveProfilePage* page, CDataExchange* pDX)
     {
-        ChooseProfilePageBaseDoDataExchange((ChooseProfilePageBase*)a, pDX);
+        ChooseProfilePageBaseDoDataExchange((ChooseProfilePageBase*)page, pDX);
     }
 
-    internal static AFX_MSGMAP* ChooseRemoveProfilePageMessageMap(ChooseRemoveProfilePage* a)
+    internal static AFX_MSGMAP* ChooseRemoveProfilePageMessageMap(ChooseRemoveProfilePage* page)
     {
         return ChooseRemoveProfilePageGetThisMessageMap();
     }
@@ -1195,15 +1180,15 @@ internal unsafe partial class Module1
     /// <summary>
     /// Always reports 1 and ignores the ChooseProfilePageBaseOnSetActive result, as the edit page does.
     /// </summary>
-    internal static int ChooseRemoveProfilePageOnSetActive(ChooseRemoveProfilePage* a)
+    internal static int ChooseRemoveProfilePageOnSetActive(ChooseRemoveProfilePage* page)
     {
-        ChooseProfilePageBaseOnSetActive((ChooseProfilePageBase*)a);
+        ChooseProfilePageBaseOnSetActive((ChooseProfilePageBase*)page);
         return 1;
     }
 
-    internal static int ChooseRemoveProfilePageOnNext(ChooseRemoveProfilePage* a)
+    internal static int ChooseRemoveProfilePageOnNext(ChooseRemoveProfilePage* page)
     {
-        return ChooseProfilePageBaseOnNext((ChooseProfilePageBase*)a);
+        return ChooseProfilePageBaseOnNext((ChooseProfilePageBase*)page);
     }
 
     internal static void RegisterAtexitAfbs()
@@ -1216,7 +1201,7 @@ internal unsafe partial class Module1
         return afdy();
     }
 
-    internal static AFX_MSGMAP* CMProfWizardSheetMessageMap(CMProfWizardSheet* a)
+    internal static AFX_MSGMAP* CMProfWizardSheetMessageMap(CMProfWizardSheet* sheet)
     {
         return CMProfWizardSheetGetThisMessageMap();
     }
@@ -1224,9 +1209,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// Passes 0 and -1 to SetSize and nothing else.
     /// </summary>
-    internal static void PtrArrayRemoveAll(CPtrArray* a)
+    internal static void PtrArrayRemoveAll(CPtrArray* array)
     {
-        SetSize(a, 0L, -1L);
+        SetSize(array, 0L, -1L);
     }
 
     internal static void RegisterAtexitAfdr()
@@ -1239,7 +1224,7 @@ internal unsafe partial class Module1
         return agiq();
     }
 
-    internal static AFX_MSGMAP* CMWizardSheetMessageMap(CMWizardSheet* a)
+    internal static AFX_MSGMAP* CMWizardSheetMessageMap(CMWizardSheet* sheet)
     {
         return CMWizardSheetGetThisMessageMap();
     }
@@ -1247,16 +1232,16 @@ internal unsafe partial class Module1
     /// <summary>
     /// Runs CMWizardSheetSetSession with the session first, then afeg, and applies the wizard style last.
     /// </summary>
-    internal static void CMWizardSheetInitialize(CMWizardSheet* a, Session* pSession)
+    internal static void CMWizardSheetInitialize(CMWizardSheet* sheet, Session* pSession)
     {
-        CMWizardSheetSetSession(a, pSession);
-        afeg(a);
-        WizardSheetSetWizardStyle((WizardSheet*)a, WizardSheet.WizardStyle._msaaOnlyAero, 0u, 0u);
+        CMWizardSheetSetSession(sheet, pSession);
+        afeg(sheet);
+        WizardSheetSetWizardStyle((WizardSheet*)sheet, WizardSheet.WizardStyle._msaaOnlyAero, 0u, 0u);
     }
 
-    internal static int CMWizardSheetOnInitDialog(CMWizardSheet* a)
+    internal static int CMWizardSheetOnInitDialog(CMWizardSheet* sheet)
     {
-        return OnInitDialog((CWnd*)a);
+        return OnInitDialog((CWnd*)sheet);
     }
 
     internal static void RegisterAtexitAfgb()
@@ -1269,7 +1254,7 @@ internal unsafe partial class Module1
         return agjm();
     }
 
-    internal static AFX_MSGMAP* CommitNewProfilePageMessageMap(CommitNewProfilePage* a)
+    internal static AFX_MSGMAP* CommitNewProfilePageMessageMap(CommitNewProfilePage* page)
     {
         return CommitNewProfilePageGetThisMessageMap();
     }
@@ -1278,25 +1263,25 @@ internal unsafe partial class Module1
     /// Returns -1 when CommitNewProfilePageCommit reports 0. In an MFC wizard, -1 from the next handler keeps the current
     /// page. Only a nonzero CommitNewProfilePageCommit lets the base handler pick the next page.
     /// </summary>
-    internal static int CommitNewProfilePageOnNext(CommitNewProfilePage* a)
+    internal static int CommitNewProfilePageOnNext(CommitNewProfilePage* page)
     {
-        if (CommitNewProfilePageCommit(a) == 0)
+        if (CommitNewProfilePageCommit(page) == 0)
         {
             return -1;
         }
-        return WizardPageOnWizardNext((WizardPage*)a);
+        return WizardPageOnWizardNext((WizardPage*)page);
     }
 
     /// <summary>
     /// The base result is taken before afgu and afgs run, and it is returned unchanged. The two
     /// steps only refresh page state and never change which result is reported.
     /// </summary>
-    internal static int CommitNewProfilePageOnSetActive(CommitNewProfilePage* a)
+    internal static int CommitNewProfilePageOnSetActive(CommitNewProfilePage* page)
     {
-        int b = WizardPageOnSetActive((WizardPage*)a);
-        afgu(a);
-        afgs(a, 0);
-        return b;
+        int result = WizardPageOnSetActive((WizardPage*)page);
+        afgu(page);
+        afgs(page, 0);
+        return result;
     }
 
     internal static void RegisterAtexitAfii()
@@ -1304,15 +1289,15 @@ internal unsafe partial class Module1
         _atexit_m((delegate*<void>)(&afii));
     }
 
-    internal static AFX_MSGMAP* ContainerComboMessageMap(ContainerCombo* a)
+    internal static AFX_MSGMAP* ContainerComboMessageMap(ContainerCombo* combo)
     {
         return ContainerComboGetThisMessageMap();
     }
 
-    internal static void ContainerComboInitialize(ContainerCombo* a)
+    internal static void ContainerComboInitialize(ContainerCombo* combo)
     {
-        PreSubclassWindow((CWnd*)a);
-        afiw(a);
+        PreSubclassWindow((CWnd*)combo);
+        afiw(combo);
     }
 
     internal static void RegisterAtexitAfkh()
@@ -1325,14 +1310,14 @@ internal unsafe partial class Module1
         return agjm();
     }
 
-    internal static AFX_MSGMAP* CreateNewProfilePageMessageMap(CreateNewProfilePage* a)
+    internal static AFX_MSGMAP* CreateNewProfilePageMessageMap(CreateNewProfilePage* page)
     {
         return CreateNewProfilePageGetThisMessageMap();
     }
 
-    internal static void RectCopyFrom(CRect* a, tagRECT* lpSrcRect)
+    internal static void RectCopyFrom(CRect* rect, tagRECT* lpSrcRect)
     {
-        CopyRect((tagRECT*)a, lpSrcRect);
+        CopyRect((tagRECT*)rect, lpSrcRect);
     }
 
     internal static void RegisterAtexitAfms()
@@ -1340,24 +1325,24 @@ internal unsafe partial class Module1
         _atexit_m((delegate*<void>)(&afms));
     }
 
-    internal static void WindowMouseDownA(CWnd* a, uint nFlags, CPoint point)
+    internal static void WindowMouseDownA(CWnd* wnd, uint nFlags, CPoint point)
     {
-        Default(a);
+        Default(wnd);
     }
 
-    internal static void WindowMouseDownB(CWnd* a, uint nFlags, CPoint point)
+    internal static void WindowMouseDownB(CWnd* wnd, uint nFlags, CPoint point)
     {
-        Default(a);
+        Default(wnd);
     }
 
-    internal static void WindowMouseDownC(CWnd* a, uint nFlags, CPoint point)
+    internal static void WindowMouseDownC(CWnd* wnd, uint nFlags, CPoint point)
     {
-        Default(a);
+        Default(wnd);
     }
 
-    internal static void WindowMouseDownD(CWnd* a, uint nFlags, CPoint point)
+    internal static void WindowMouseDownD(CWnd* wnd, uint nFlags, CPoint point)
     {
-        Default(a);
+        Default(wnd);
     }
 
     internal static CRuntimeClass* InfoToolTipCtrlRuntimeClass()
@@ -1365,14 +1350,14 @@ internal unsafe partial class Module1
         return akjq();
     }
 
-    internal static AFX_MSGMAP* InfoToolTipCtrlMessageMap(InfoToolTipCtrl* a)
+    internal static AFX_MSGMAP* InfoToolTipCtrlMessageMap(InfoToolTipCtrl* toolTip)
     {
         return InfoToolTipCtrlGetThisMessageMap();
     }
 
-    internal static void InfoToolTipCtrlOnMouseMove(InfoToolTipCtrl* a)
+    internal static void InfoToolTipCtrlOnMouseMove(InfoToolTipCtrl* toolTip)
     {
-        Default((CWnd*)a);
+        Default((CWnd*)toolTip);
     }
 
     internal static CRuntimeClass* BitmapInfoToolRuntimeClass()
@@ -1380,51 +1365,51 @@ internal unsafe partial class Module1
         return akjv();
     }
 
-    internal static AFX_MSGMAP* BitmapInfoToolMessageMap(BitmapInfoTool* a)
+    internal static AFX_MSGMAP* BitmapInfoToolMessageMap(BitmapInfoTool* tool)
     {
         return BitmapInfoToolGetThisMessageMap();
     }
 
-    internal static void BitmapInfoToolOnLButtonDownA(BitmapInfoTool* a, uint nFlags, CPoint point)
+    internal static void BitmapInfoToolOnLButtonDownA(BitmapInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoh(a);
-        Default((CWnd*)a);
+        afoh(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void BitmapInfoToolOnLButtonDownB(BitmapInfoTool* a, uint nFlags, CPoint point)
+    internal static void BitmapInfoToolOnLButtonDownB(BitmapInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoh(a);
-        Default((CWnd*)a);
+        afoh(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void BitmapInfoToolOnLButtonDownC(BitmapInfoTool* a, uint nFlags, CPoint point)
+    internal static void BitmapInfoToolOnLButtonDownC(BitmapInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoh(a);
-        Default((CWnd*)a);
+        afoh(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void BitmapInfoToolOnLButtonDownD(BitmapInfoTool* a, uint nFlags, CPoint point)
+    internal static void BitmapInfoToolOnLButtonDownD(BitmapInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoh(a);
-        Default((CWnd*)a);
+        afoh(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void BitmapInfoToolOnLButtonDownE(BitmapInfoTool* a, uint nFlags, CPoint point)
+    internal static void BitmapInfoToolOnLButtonDownE(BitmapInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoh(a);
-        Default((CWnd*)a);
+        afoh(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void BitmapInfoToolOnLButtonDownF(BitmapInfoTool* a, uint nFlags, CPoint point)
+    internal static void BitmapInfoToolOnLButtonDownF(BitmapInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoh(a);
-        Default((CWnd*)a);
+        afoh(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void BitmapInfoToolOnLButtonDownG(BitmapInfoTool* a, uint nFlags, CPoint point)
+    internal static void BitmapInfoToolOnLButtonDownG(BitmapInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoh(a);
-        Default((CWnd*)a);
+        afoh(tool);
+        Default((CWnd*)tool);
     }
 
     internal static CRuntimeClass* BitmapInfoToolRuntimeClassB()
@@ -1432,7 +1417,7 @@ internal unsafe partial class Module1
         return akjp();
     }
 
-    internal static AFX_MSGMAP* IconInfoToolMessageMap(IconInfoTool* a)
+    internal static AFX_MSGMAP* IconInfoToolMessageMap(IconInfoTool* tool)
     {
         return IconInfoToolGetThisMessageMap();
     }
@@ -1440,51 +1425,51 @@ internal unsafe partial class Module1
     /// <summary>
     /// Reports a hit for every point, so the whole tool area responds.
     /// </summary>
-    internal static long IconInfoToolHitTest(IconInfoTool* a, CPoint point)
+    internal static long IconInfoToolHitTest(IconInfoTool* tool, CPoint point)
     {
         return 1L;
     }
 
-    internal static void IconInfoToolOnLButtonDownA(IconInfoTool* a, uint nFlags, CPoint point)
+    internal static void IconInfoToolOnLButtonDownA(IconInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoz(a);
-        Default((CWnd*)a);
+        afoz(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void IconInfoToolOnLButtonDownB(IconInfoTool* a, uint nFlags, CPoint point)
+    internal static void IconInfoToolOnLButtonDownB(IconInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoz(a);
-        Default((CWnd*)a);
+        afoz(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void IconInfoToolOnLButtonDownC(IconInfoTool* a, uint nFlags, CPoint point)
+    internal static void IconInfoToolOnLButtonDownC(IconInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoz(a);
-        Default((CWnd*)a);
+        afoz(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void IconInfoToolOnLButtonDownD(IconInfoTool* a, uint nFlags, CPoint point)
+    internal static void IconInfoToolOnLButtonDownD(IconInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoz(a);
-        Default((CWnd*)a);
+        afoz(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void IconInfoToolOnLButtonDownE(IconInfoTool* a, uint nFlags, CPoint point)
+    internal static void IconInfoToolOnLButtonDownE(IconInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoz(a);
-        Default((CWnd*)a);
+        afoz(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void IconInfoToolOnLButtonDownF(IconInfoTool* a, uint nFlags, CPoint point)
+    internal static void IconInfoToolOnLButtonDownF(IconInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoz(a);
-        Default((CWnd*)a);
+        afoz(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void IconInfoToolOnLButtonDownG(IconInfoTool* a, uint nFlags, CPoint point)
+    internal static void IconInfoToolOnLButtonDownG(IconInfoTool* tool, uint nFlags, CPoint point)
     {
-        afoz(a);
-        Default((CWnd*)a);
+        afoz(tool);
+        Default((CWnd*)tool);
     }
 
     internal static CRuntimeClass* IconInfoToolRuntimeClass()
@@ -1492,7 +1477,7 @@ internal unsafe partial class Module1
         return akdp();
     }
 
-    internal static AFX_MSGMAP* InfoToolMessageMap(InfoTool* a)
+    internal static AFX_MSGMAP* InfoToolMessageMap(InfoTool* tool)
     {
         return InfoToolGetThisMessageMap();
     }
@@ -1500,51 +1485,51 @@ internal unsafe partial class Module1
     /// <summary>
     /// Reports a hit for every point.
     /// </summary>
-    internal static long InfoToolHitTest(InfoTool* a, CPoint point)
+    internal static long InfoToolHitTest(InfoTool* tool, CPoint point)
     {
         return 1L;
     }
 
-    internal static void InfoToolOnLButtonDownA(InfoTool* a, uint nFlags, CPoint point)
+    internal static void InfoToolOnLButtonDownA(InfoTool* tool, uint nFlags, CPoint point)
     {
-        afqa(a);
-        Default((CWnd*)a);
+        afqa(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void InfoToolOnLButtonDownB(InfoTool* a, uint nFlags, CPoint point)
+    internal static void InfoToolOnLButtonDownB(InfoTool* tool, uint nFlags, CPoint point)
     {
-        afqa(a);
-        Default((CWnd*)a);
+        afqa(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void InfoToolOnLButtonDownC(InfoTool* a, uint nFlags, CPoint point)
+    internal static void InfoToolOnLButtonDownC(InfoTool* tool, uint nFlags, CPoint point)
     {
-        afqa(a);
-        Default((CWnd*)a);
+        afqa(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void InfoToolOnLButtonDownD(InfoTool* a, uint nFlags, CPoint point)
+    internal static void InfoToolOnLButtonDownD(InfoTool* tool, uint nFlags, CPoint point)
     {
-        afqa(a);
-        Default((CWnd*)a);
+        afqa(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void InfoToolOnLButtonDownE(InfoTool* a, uint nFlags, CPoint point)
+    internal static void InfoToolOnLButtonDownE(InfoTool* tool, uint nFlags, CPoint point)
     {
-        afqa(a);
-        Default((CWnd*)a);
+        afqa(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void InfoToolOnLButtonDownF(InfoTool* a, uint nFlags, CPoint point)
+    internal static void InfoToolOnLButtonDownF(InfoTool* tool, uint nFlags, CPoint point)
     {
-        afqa(a);
-        Default((CWnd*)a);
+        afqa(tool);
+        Default((CWnd*)tool);
     }
 
-    internal static void InfoToolOnLButtonDownG(InfoTool* a, uint nFlags, CPoint point)
+    internal static void InfoToolOnLButtonDownG(InfoTool* tool, uint nFlags, CPoint point)
     {
-        afqa(a);
-        Default((CWnd*)a);
+        afqa(tool);
+        Default((CWnd*)tool);
     }
 
     internal static void RegisterAtexitAfrr()
@@ -1552,7 +1537,7 @@ internal unsafe partial class Module1
         _atexit_m((delegate*<void>)(&afrr));
     }
 
-    internal static void InfoToolsManagerReset(InfoToolsManager* a)
+    internal static void InfoToolsManagerReset(InfoToolsManager* manager)
     {
     }
 
@@ -1566,8 +1551,8 @@ internal unsafe partial class Module1
         return aevu();
     }
 
-    internal static void MapDriveActionPageDoDataExchange(MapDriveActionPage* a, CDataExchange* pDX)
+    internal static void MapDriveActionPageDoDataExchange(MapDriveActionPage* page, CDataExchange* pDX)
     {
-        ActionPageDoDataExchange((ActionPage*)a, pDX);
+        ActionPageDoDataExchange((ActionPage*)page, pDX);
     }
 }

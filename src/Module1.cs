@@ -421,7 +421,7 @@ internal partial class Module1
     internal static unsafe int CreatePenObject(CPen* pen, int penStyle, int width, uint color) {
         // Attach receives the new GDI handle. If CreatePen fails, the null handle is passed on as
         // is.
-        return Attach((CGdiObject*)pen, (void*)CreatePen(penStyle, width, color));
+        return Attach((CGdiObject*)pen, CreatePen(penStyle, width, color));
     }
 
     internal static float ceil(float value) {
@@ -600,9 +600,9 @@ internal partial class Module1
         // only destroyed in place, for storage the caller owns. The returned pointer is dangling
         // whenever bit 0 was set.
         if ((flags & 1u) != 0u) {
-            delete((void*)spec);
+            delete(spec);
         }
-        return (void*)spec;
+        return spec;
     }
 
     internal static uint SwapUintBytes(uint value) {
@@ -666,7 +666,7 @@ internal partial class Module1
     }
 
     internal static unsafe int CreatePaletteObject(CPalette* palette, tagLOGPALETTE* logPalette) {
-        return Attach((CGdiObject*)palette, (void*)CreatePalette(logPalette));
+        return Attach((CGdiObject*)palette, CreatePalette(logPalette));
     }
 
     internal static unsafe AFX_MSGMAP* GetLogoCtrlMessageMap(CLogoCtrl* logo) {
@@ -687,7 +687,7 @@ internal partial class Module1
         // The numeric id is passed as a pointer in the MAKEINTRESOURCE form, keeping the id in the
         // low 16 bits. AfxFindResourceHandle locates the module that holds it.
         char* resource = (char*)(ushort)resourceId;
-        return Attach((CGdiObject*)bitmap, (void*)LoadBitmapW(AfxFindResourceHandle(resource, (char*)2), resource));
+        return Attach((CGdiObject*)bitmap, LoadBitmapW(AfxFindResourceHandle(resource, (char*)2), resource));
     }
 
     internal static unsafe int CreatePopupMenuObject(CMenu* menu) {
@@ -760,9 +760,9 @@ internal partial class Module1
         DestroyColSpecAdv(spec);
         // Same flag rule as DeleteColumnSpec: bit 0 frees the storage as well.
         if ((flags & 1u) != 0u) {
-            delete((void*)spec);
+            delete(spec);
         }
-        return (void*)spec;
+        return spec;
     }
 
     internal static unsafe int RectContainsPoint(CRect* rect, tagPOINT point) {
@@ -835,7 +835,7 @@ internal partial class Module1
     }
 
     internal static unsafe int CreateFontObject(CFont* font, tagLOGFONTW* logFont) {
-        return Attach((CGdiObject*)font, (void*)CreateFontIndirectW(logFont));
+        return Attach((CGdiObject*)font, CreateFontIndirectW(logFont));
     }
 
     internal static unsafe CWnd* GetFocusWrapped() {

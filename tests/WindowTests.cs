@@ -52,7 +52,7 @@ public unsafe class WindowTests
         Assert.Equal(0, page->Base.m_bFirstSetActive);
         ConnMgmtPage rules = default;
         rules.Base.Base.m_bFirstSetActive = 1;
-        Assert.Equal(1, ConnMgmtPageQueryState(&rules));
+        Assert.Equal(1, ConnMgmtPageOnSetActive(&rules));
         Assert.Equal(0, rules.Base.Base.m_bFirstSetActive);
     }
 
@@ -153,11 +153,11 @@ public unsafe class WindowTests
             ActContDlg dialog = new ActContDlg { Base = new CDialog { Base = new CWnd { m_hWnd = Host.Dialog(layout) } } };
             EnableWindow(GetDlgItem(&dialog.Base.Base, id), 0);
             if (id == 4282) {
-                MapDriveActDlgSetCheckedOn((MapDriveActDlg*)&dialog);
+                MapDriveActDlgEnableItem((MapDriveActDlg*)&dialog);
             } else if (id == 4394) {
-                ShareActDlgSetCheckedOn((ShareActDlg*)&dialog);
+                ShareActDlgEnableItem((ShareActDlg*)&dialog);
             } else {
-                ContainerMainDlgSetCheckedOn((ContainerMainDlg*)&dialog);
+                ContainerMainDlgEnableItem((ContainerMainDlg*)&dialog);
                 ContainerMainDlgSetEnabledOff((ContainerMainDlg*)&dialog);
                 Assert.False(Host.Enabled(dialog.Base.Base.m_hWnd, id));
                 ContainerMainDlgSetEnabledOn((ContainerMainDlg*)&dialog);
@@ -189,7 +189,7 @@ public unsafe class WindowTests
             Assert.Equal(1, plain->m_bModified);
         }
         CreateSharesDlgRefresh((CreateSharesDlg*)plain);
-        CreateSharesDlgInvalidate((CreateSharesDlg*)plain);
+        CreateSharesDlgPreSubclass((CreateSharesDlg*)plain);
     }
 
     [Fact]
@@ -334,7 +334,7 @@ public unsafe class WindowTests
         Assert.Equal((-1, 0ul), (ConnMgmtDataBaseGetStatus(null), ConnMgmtDataBaseGetId(null)));
         Assert.Equal((1, 0, 1), (SiteMonAlwaysTrue(null), SiteMonAlwaysFalse(null), AppletAlwaysTrue(null)));
         int untouched = 9;
-        Assert.Equal(1, SyncObjectWait(null, 0, &untouched));
+        Assert.Equal(1, SyncObjectUnlock(null, 0, &untouched));
         Assert.Equal(9, untouched);
 
         CWlanCurrentConnection connection;
