@@ -1,5 +1,4 @@
 using System;
-using System.Runtime;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Channels.Ipc;
