@@ -150,35 +150,35 @@ internal unsafe partial class Module1
     }
 
     internal static void SetSize(OpaqueRecordAyg* array, long newSize, long growBy) {
-        SetArraySize((CPtrArray*)array, newSize, growBy);
+        SetSize((CPtrArray*)array, newSize, growBy);
     }
 
     internal static void SetSize(OpaqueRecordAyh* array, long newSize, long growBy) {
-        SetArraySize((CPtrArray*)array, newSize, growBy);
+        SetSize((CPtrArray*)array, newSize, growBy);
     }
 
     internal static void SetSize(OpaqueRecordAdk* array, long newSize, long growBy) {
-        SetArraySize((CPtrArray*)array, newSize, growBy);
+        SetSize((CPtrArray*)array, newSize, growBy);
     }
 
     internal static void SetSize(OpaqueRecordSa* array, long newSize, long growBy) {
-        SetArraySize((CPtrArray*)array, newSize, growBy);
+        SetSize((CPtrArray*)array, newSize, growBy);
     }
 
     internal static void SetSize(OpaqueRecordAdl* array, long newSize, long growBy) {
-        SetArraySize((CPtrArray*)array, newSize, growBy);
+        SetSize((CPtrArray*)array, newSize, growBy);
     }
 
     internal static void SetSize(OpaqueRecordAdm* array, long newSize, long growBy) {
-        SetArraySize((CPtrArray*)array, newSize, growBy);
+        SetSize((CPtrArray*)array, newSize, growBy);
     }
 
     internal static void SetSize(OpaqueRecordAyk* array, long newSize, long growBy) {
-        SetArraySize((CPtrArray*)array, newSize, growBy);
+        SetSize((CPtrArray*)array, newSize, growBy);
     }
 
     internal static void SetSize(OpaqueRecordBxt* array, long newSize, long growBy) {
-        SetArraySize((CPtrArray*)array, newSize, growBy);
+        SetSize((CPtrArray*)array, newSize, growBy);
     }
 
     internal static void Clear(std.vector<SUPPLICANT_INFO_t>* list) {

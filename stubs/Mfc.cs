@@ -344,7 +344,7 @@ internal unsafe partial class Module1
     }
 
     // SetSize as the module calls it, with newSize 0: the data is freed; growBy -1 keeps the step.
-    internal static void SetArraySize(CPtrArray* array, long newSize, long growBy) {
+    internal static void SetSize(CPtrArray* array, long newSize, long growBy) {
         delete(array->m_pData);
         array->m_pData = null;
         array->m_nSize = 0L;
@@ -355,15 +355,11 @@ internal unsafe partial class Module1
     }
 
     internal static void SetSize(CWordArray* array, long newSize, long growBy) {
-        SetArraySize((CPtrArray*)array, newSize, growBy);
-    }
-
-    internal static void SetSize(CPtrArray* array, long newSize, long growBy) {
-        SetArraySize(array, newSize, growBy);
+        SetSize((CPtrArray*)array, newSize, growBy);
     }
 
     internal static void DestroyByteArray(CByteArray* array) {
-        SetArraySize((CPtrArray*)array, 0L, -1L);
+        SetSize((CPtrArray*)array, 0L, -1L);
     }
 
     internal static int Compare(ATL.CStringT* text, char* other) {
